@@ -1,0 +1,9 @@
+namespace ExcelMailAddin
+{
+	public struct POS
+	{
+		public long Row;
+
+		public int Col;
+	}
+}
