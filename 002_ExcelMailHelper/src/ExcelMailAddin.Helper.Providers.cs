@@ -7,14 +7,14 @@ namespace ExcelMail.Helper {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.233")]
     public class ProvidersProvider {
         
-        private System.Collections.Generic.IList<string> itemsField;
+        private string[] itemsField;
 
-        private System.Collections.Generic.IList<ItemsChoiceType> itemsElementNameField;
+        private ItemsChoiceType[] itemsElementNameField;
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ProvidersProvider() {
-            this.itemsElementNameField = new System.Collections.Generic.List<ItemsChoiceType>();
-            this.itemsField = new System.Collections.Generic.List<string>();
+            this.itemsElementNameField = new ItemsChoiceType[0];
+            this.itemsField = new string[0];
         }
 
         [System.Xml.Serialization.XmlElementAttribute("name", typeof(string), Order=0)]
@@ -24,7 +24,7 @@ namespace ExcelMail.Helper {
         [System.Xml.Serialization.XmlElementAttribute("smtpport", typeof(string), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("sslport", typeof(string), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("ssl", typeof(string), Order=0)]
-        public System.Collections.Generic.IList<string> Items {
+        public string[] Items {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return this.itemsField;
@@ -37,7 +37,7 @@ namespace ExcelMail.Helper {
         
         [System.Xml.Serialization.XmlElementAttribute("ItemsElementName", Order=1)]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public System.Collections.Generic.IList<ItemsChoiceType> ItemsElementName {
+        public ItemsChoiceType[] ItemsElementName {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return this.itemsElementNameField;

@@ -9,7 +9,7 @@ namespace ExcelMail.Helper {
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public class Providers {
         
-        private System.Collections.Generic.IList<ProvidersProvider> providerField;
+        private System.Collections.Generic.List<ProvidersProvider> providerField;
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Providers() {
@@ -17,7 +17,7 @@ namespace ExcelMail.Helper {
         }
 
         [System.Xml.Serialization.XmlElementAttribute("Provider", Order=0)]
-        public System.Collections.Generic.IList<ProvidersProvider> Provider {
+        public System.Collections.Generic.List<ProvidersProvider> Provider {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return this.providerField;
