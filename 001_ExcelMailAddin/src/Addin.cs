@@ -81,7 +81,7 @@ namespace ExcelMailAddin
         /// <summary>
         /// アカウント一覧表示フォーム
         /// </summary>
-        private FormAccountings formAccountings = null;
+        private FormAccountingsWizard formAccountings = null;
 
         /// <summary>
         /// 共有フォルダ内ファイルの通し番号
@@ -517,7 +517,7 @@ namespace ExcelMailAddin
                     baseConfig = null;
                 }
                 //ユーザ設定ファイルを取得
-                ExeConfigurationFileMap map = new ExeConfigurationFileMap(appPath);
+                ExeConfigurationFileMap map = new ExeConfigurationFileMap();
                 map.ExeConfigFilename = appPath;
                 Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
             }
@@ -528,7 +528,7 @@ namespace ExcelMailAddin
                 try
                 {
                     asg =
-                        (AccountSettingSectionGroup)Daldetia.Config.GetSectionGroup("accountSection");
+                        (AccountSettingSectionGroup)Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
                     
                 }
                 catch (Exception)
@@ -765,7 +765,7 @@ namespace ExcelMailAddin
         {
             if (formAccountings == null || formAccountings.IsDisposed)
             {
-                formAccountings = new FormAccountings();
+                formAccountings = new FormAccountingsWizard();
             }
             formAccountings.Show();
         }
@@ -853,7 +853,7 @@ namespace ExcelMailAddin
         /// <param name="e"></param>
         private void btnSendAllRows_Click(IRibbonControl e)
         {
-            FormSelectSettings formSelectSettings = new FormSelectSettings();
+            FormMailSendByOutMail formSelectSettings = new FormMailSendByOutMail(Daldetia.ExcelApp.ActiveWorkbook);
             formSelectSettings.IsSendAllRows = true;
             formSelectSettings.Show();
         }
@@ -864,7 +864,7 @@ namespace ExcelMailAddin
         /// <param name="e"></param>
         private void btnSendSelectedRows_Click(IRibbonControl e)
         {
-            FormSelectSettings formSelectSettings = new FormSelectSettings();
+            FormMailSendByOutMail formSelectSettings = new FormMailSendByOutMail(Daldetia.ExcelApp.ActiveWorkbook);
             formSelectSettings.IsSendAllRows = false;
             formSelectSettings.Show();
         }
@@ -913,7 +913,7 @@ namespace ExcelMailAddin
             mmForm.Show();
             Configuration config = Daldetia.Config;
             ConfigurationSectionGroup csg =
-            config.GetSectionGroup("accountSection");
+            config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
 
             AccountSettingSection asSection = null;
             if (csg != null)
@@ -972,7 +972,7 @@ namespace ExcelMailAddin
                 return;
             }
 
-            var mmForm = new FormMailPreview(wb);
+            var mmForm = new FormMailSendByOutMail(wb);
             if (!mmForm.checkConfigurations(wb))
             {
                 mmForm.Dispose();
@@ -986,7 +986,7 @@ namespace ExcelMailAddin
             }
             //送信先を送信アカウントから抽出
             Configuration config = Daldetia.Config;
-            ConfigurationSectionGroup asg = config.GetSectionGroup("accountSection");
+            ConfigurationSectionGroup asg = config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
             AccountSettingSection account = null;
             if (asg != null)
             {
@@ -1018,6 +1018,23 @@ namespace ExcelMailAddin
         {
             FormReadPST fp = new FormReadPST();
             fp.Show();
+        }
+
+        /// <summary>
+        /// Outlookの送信トレイにあるメールを送信
+        /// </summary>
+        /// <param name="e"></param>
+        private void rbbtnReloadOutBox_Click(IRibbonControl e)
+        {
+            try
+            {
+                var outlookApp = new NetOffice.OutlookApi.Application();
+                outlookApp.GetNamespace("MAPI").SendAndReceive(false);
+            }
+            catch (Exception ex)
+            {
+                Daldetia.ShowMessage("", ex, true);
+            }
         }
         #endregion
 
@@ -1138,7 +1155,7 @@ namespace ExcelMailAddin
             try
             {
                 AccountSettingSectionGroup asg =
-                    (AccountSettingSectionGroup)Daldetia.Config.GetSectionGroup("accountSection");
+                    (AccountSettingSectionGroup)Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
                 if (asg != null)
                 {
                     foreach (AccountSettingSection acc in asg.Sections)

@@ -19,6 +19,21 @@ namespace ExcelMailAddin
         public static bool IsCanceled = false;
         public static string EnterpriseId = "etmail290";
 
+        public const string CONST_CONFIG_FILE = "ExcelMail.config";
+        public const string CONST_TEMPLATE_FOLDER_CHANGE = "Templates";
+        public const string CONST_DOCUMENT_SECTION_NAME = "ロケットドキュメント";
+        public const string TAG_VALUE_SPLIT = "|";
+        public const string TYPE_FILE = "FILE";
+        public const string TYPE_URL = "URL";
+        public const string USER_DOCPATH_SHARE = "Documents";
+        public const string USER_SHEETSPATH_SHARE = "InfoLists";
+        public const string DOCUMENT_MENU_SETTING = "DocumentMenu";
+        public const string SHEET_SETTING = "SheetSettings";
+        public const string MAIL_ADDRESS_SPLIT = ";";
+        public const string SHEET_PARM_MAILTYPE_COLUMNINDEX_VALUE = "ON";
+        public const string SAMPLE_FILE_NAME = "Templates/MailAddinSample.xlsx";
+        public const string MY_SAMPLE_SHEET_FILE_NAME_HEADER = "~$";
+
         public static long ExcelMaxRows;
         public static long ExcelMaxColumns;
         public static string ExcelDefaultExt;

@@ -60,7 +60,7 @@ namespace ExcelMailAddin
                 Microsoft.VisualBasic.Interaction.MsgBox("アカウントを選択してください。", (MsgBoxStyle)((int)MsgBoxStyle.Critical + MsgBoxStyle.OkOnly), AppInfo.AccountIcons.GetTitle());
                 return;
             }
-            if (ListViewAccounts.SelectedItems[0].Text == "Create account")
+            if (ListViewAccounts.SelectedItems[0].Text == Resources.FormAccountSetting_Resources_18)
             {
                 Microsoft.VisualBasic.Interaction.MsgBox("既定のアカウントには設定できません。", (MsgBoxStyle)((int)MsgBoxStyle.Critical + MsgBoxStyle.OkOnly), AppInfo.AccountIcons.GetTitle());
                 return;
@@ -69,7 +69,7 @@ namespace ExcelMailAddin
             {
                 foreach (System.Windows.Forms.ListViewItem account in ListViewAccounts.Items)
                 {
-                    if (account.SubItems[1].Text == "O")
+                    if (account.SubItems[1].Text == Resources.FormAccountSetting_Resources_19)
                     {
                         account.SubItems[1].Text = "";
                         this.currentAccount = accountSectionGroup.Sections.Get(account.SubItems[0].Text) as AccountSettingSection;
@@ -78,7 +78,7 @@ namespace ExcelMailAddin
                 }
                 this.currentAccount = accountSectionGroup.Sections.Get(ListViewAccounts.SelectedItems[0].Text) as AccountSettingSection;
                 this.currentAccount.IsDefaultAccount = true;
-                ListViewAccounts.SelectedItems[0].SubItems[1].Text = "O";
+                ListViewAccounts.SelectedItems[0].SubItems[1].Text = Resources.FormAccountSetting_Resources_19;
             }
             catch (System.Configuration.ConfigurationErrorsException ex)
             {

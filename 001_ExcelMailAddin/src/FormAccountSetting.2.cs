@@ -103,7 +103,7 @@ namespace ExcelMailAddin
             {
                 if (ListViewAccounts.Items.Count > 2)
                 {
-                    var statKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(configSectionName + hore567kZC, true);
+                    var statKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(configSectionName + sectionGroupName, true);
                     string text = Conversions.ToString(statKey.GetValue(StringResources.ResourceLookup.lnfZkZe0Ch(21622), ""));
                     statKey.Close();
                     if (Information.IsNothing(text) || "".Equals(text.Trim()))
@@ -131,7 +131,7 @@ namespace ExcelMailAddin
                     }
                     if (Conversions.ToBoolean(Operators.NotObject(Daldetia.IsLicenseValid(text))))
                     {
-                        statKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(configSectionName + hore567kZC, true);
+                        statKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(configSectionName + sectionGroupName, true);
                         statKey.SetValue(StringResources.ResourceLookup.lnfZkZe0Ch(21622), "");
                         statKey.Close();
                         Interaction.MsgBox(StringResources.ResourceLookup.lnfZkZe0Ch(21884), Microsoft.VisualBasic.MsgBoxStyle.Critical, AppInfo.AccountIcons.BhSmFB5wcK());
@@ -361,13 +361,13 @@ namespace ExcelMailAddin
         [System.Diagnostics.DebuggerNonUserCode]
         internal virtual System.Windows.Forms.ColumnHeader GetColumnType()
         {
-            return hTeWPubfly;
+            return columnHeaderType;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         [System.Diagnostics.DebuggerNonUserCode]
         internal virtual void SetColumnType(System.Windows.Forms.ColumnHeader WithEventsValue)
         {
-            hTeWPubfly = WithEventsValue;
+            columnHeaderType = WithEventsValue;
         }
         internal virtual System.Windows.Forms.FlowLayoutPanel FlowLayoutPanel14
         {
@@ -534,13 +534,13 @@ namespace ExcelMailAddin
             [System.Diagnostics.DebuggerNonUserCode()]
             get
             {
-                return VSter7VZy4;
+                return labelUserName;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             [System.Diagnostics.DebuggerNonUserCode()]
             set
             {
-                VSter7VZy4 = value;
+                labelUserName = value;
             }
         }
         internal virtual System.Windows.Forms.Label Label8
@@ -563,7 +563,7 @@ namespace ExcelMailAddin
         static FormAccountSetting()
         {
             configSectionName = StringResources.ResourceLookup.lnfZkZe0Ch(30);
-            hore567kZC = StringResources.ResourceLookup.lnfZkZe0Ch(122);
+            sectionGroupName = StringResources.ResourceLookup.lnfZkZe0Ch(122);
         }
 
     }

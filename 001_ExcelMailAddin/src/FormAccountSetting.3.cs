@@ -199,7 +199,7 @@ namespace ExcelMailAddin
                         Daldetia.Config.Save();
                     }
 
-                    ExeConfigurationFileMap objFileMap = new ExeConfigurationFileMap(Daldetia.Config.FilePath) { ExeConfigFilename = Daldetia.Config.FilePath };
+                    ExeConfigurationFileMap objFileMap = new ExeConfigurationFileMap() { ExeConfigFilename = Daldetia.Config.FilePath };
                     Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(objFileMap, ConfigurationUserLevel.None);
                 }
                 catch (Exception ex)
@@ -337,7 +337,7 @@ namespace ExcelMailAddin
                             accountSectionGroup.Sections.Remove(ListViewAccounts.SelectedItems[0].Text);
                             ListViewAccounts.SelectedItems[0].Remove();
                             Daldetia.Config.Save();
-                            ExeConfigurationFileMap objFileMap = new ExeConfigurationFileMap(Daldetia.Config.FilePath) { ExeConfigFilename = Daldetia.Config.FilePath };
+                            ExeConfigurationFileMap objFileMap = new ExeConfigurationFileMap() { ExeConfigFilename = Daldetia.Config.FilePath };
                             Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(objFileMap, ConfigurationUserLevel.None);
                             Close();
                         }
@@ -347,7 +347,7 @@ namespace ExcelMailAddin
                         if (ListViewAccounts.Items.Count > 0)
                         {
                             ListViewAccounts.Items[ListViewAccounts.Items.Count - 1].Selected = true;
-                            currentAccount = Daldetia.Config.GetSectionGroup(ExcelMailAddin.KListViewAccounts).Sections.Get(ListViewAccounts.SelectedItems[0].SubItems[0].Text) as AccountSettingSection;
+                            currentAccount = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338)).Sections.Get(ListViewAccounts.SelectedItems[0].SubItems[0].Text) as AccountSettingSection;
                             TextBoxListViewIndex.Text = Conversions.ToString(ListViewAccounts.Items.Count - 1);
                             LoadAccountSettings(currentAccount);
                         }

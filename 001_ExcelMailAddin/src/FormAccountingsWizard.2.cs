@@ -226,7 +226,7 @@ namespace ExcelMailAddin
 					}
 
 					//刷新内存中的设置
-					ExeConfigurationFileMap Filemap = new ExeConfigurationFileMap(Daldetia.Config.FilePath);
+					ExeConfigurationFileMap Filemap = new ExeConfigurationFileMap();
 					Filemap.ExeConfigFilename = Daldetia.Config.FilePath;
 					Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(Filemap, ConfigurationUserLevel.None);
 				}
@@ -239,7 +239,7 @@ namespace ExcelMailAddin
 				}
 				Interaction.MsgBox(AppInfo.AccountIcons.pOqR8Wjuks(), MsgBoxStyle.Information, AppInfo.AccountIcons.BhSmFB5wcK());
 				Close();
-				FormAccountings accountingsForm = new FormAccountings();
+				FormAccountingsWizard accountingsForm = new FormAccountingsWizard();
 				accountingsForm.Show();
 			}
 			catch (Exception ex)

@@ -34,7 +34,7 @@ namespace ExcelMailAddin
 					Daldetia.Config.SectionGroups.Add("ロケットドキュメント", documentSectionGroup);
 					documentSectionGroup.ForceDeclaration();
 					Daldetia.Config.Save(ConfigurationSaveMode.Full);
-					ExeConfigurationFileMap ConfigFileMap = new ExeConfigurationFileMap(Daldetia.Config.FilePath);
+					ExeConfigurationFileMap ConfigFileMap = new ExeConfigurationFileMap();
 					ConfigFileMap.ExeConfigFilename = Daldetia.Config.FilePath;
 					Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(ConfigFileMap, ConfigurationUserLevel.None);
 					//              セクションがないので設定ファイルを新規作成する
@@ -157,7 +157,7 @@ namespace ExcelMailAddin
 					Daldetia.Config.Save();
 				}
 
-				ExeConfigurationFileMap ConfigFileMap = new ExeConfigurationFileMap(Daldetia.Config.FilePath);
+				ExeConfigurationFileMap ConfigFileMap = new ExeConfigurationFileMap();
 				ConfigFileMap.ExeConfigFilename = Daldetia.Config.FilePath;
 				Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(ConfigFileMap, ConfigurationUserLevel.None);
 				isAddingNew = false;
@@ -244,7 +244,7 @@ namespace ExcelMailAddin
 						documentSectionGroup.Sections.Remove(ListViewDocuments.SelectedItems[0].SubItems[0].Text);
 						ListViewDocuments.SelectedItems[0].Remove();
 						Daldetia.Config.Save();
-						ExeConfigurationFileMap ConfigFileMap = new ExeConfigurationFileMap(Daldetia.Config.FilePath);
+						ExeConfigurationFileMap ConfigFileMap = new ExeConfigurationFileMap();
 						ConfigFileMap.ExeConfigFilename = Daldetia.Config.FilePath;
 						Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(ConfigFileMap, ConfigurationUserLevel.None);
 					}

@@ -523,9 +523,9 @@ namespace ExcelMailAddin
         {
             // シートリストをコンボボックスに設定する
             AccountSettingSection accountSettingSection;
-            if (Daldetia.Config.GetSectionGroup("ExcelMailAddin") != null)
+            if (Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338)) != null)
             {
-                var sectionGroup = Daldetia.Config.GetSectionGroup("ExcelMailAddin");
+                var sectionGroup = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
                 foreach (ConfigurationSection configurationSection in sectionGroup.Sections)
                 {
                     accountSettingSection = configurationSection as AccountSettingSection;
@@ -848,7 +848,7 @@ namespace ExcelMailAddin
                 AccountSettingSection accountSettingSection;
                 if (Operators.CompareString(ComboBoxAccountSetting.Text, "", false) != 0)
                 {
-                    accountSettingSection = Daldetia.Config.GetSectionGroup("ExcelMailAddin").Sections.Get(ComboBoxAccountSetting.Text) as AccountSettingSection;
+                    accountSettingSection = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338)).Sections.Get(ComboBoxAccountSetting.Text) as AccountSettingSection;
                 }
                 // アカウント情報がない場合は、アカウント登録処理を行う
                 else

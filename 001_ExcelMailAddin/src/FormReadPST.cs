@@ -598,6 +598,129 @@ namespace ExcelMailAddin
         Worksheet wstemp;
         string WstempName;
 
+        /// <summary>
+        /// PSTファイルのメールを新しいシートに取り込む
+        /// </summary>
+        private void Button1_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!System.IO.File.Exists(TextBoxPSTFilePath.Text))
+                {
+                    Interaction.MsgBox(string.Format(AppInfo.AccountIcons.Common_DOC_FIND_ERROR, TextBoxPSTFilePath.Text), MsgBoxStyle.Critical, AppInfo.AccountIcons.AppTitle);
+                    return;
+                }
+                OutputOpinions = new PSTOutputOpinions();
+                OutputOpinions.needSenderEmailAddress = CheckBoxFrom.Checked;
+                OutputOpinions.needTo = CheckBoxTo.Checked;
+                OutputOpinions.needCC = CheckBoxCC.Checked;
+                OutputOpinions.needBCC = CheckBoxBCC.Checked;
+                OutputOpinions.needSubject = CheckBoxSubject.Checked;
+                OutputOpinions.needBody = CheckBoxBody.Checked;
+                OutputOpinions.needAttachments = CheckBoxAttatchments.Checked;
+                OutputOpinions.needReceivedTime = CheckBoxReceivedTime.Checked;
+                OutputOpinions.needRecipients = CheckBoxRecipients.Checked;
+                Daldetia.IsCanceled = false;
+
+                var outlookApp = new NetOffice.OutlookApi.Application();
+                NameSpace session = outlookApp.GetNamespace("MAPI");
+                session.AddStore(TextBoxPSTFilePath.Text);
+                MAPIFolder root = session.Stores[session.Stores.Count].GetRootFolder();
+                var folders = new System.Collections.Generic.List<MAPIFolder>();
+                CollectFolders(root, folders);
+                fileCountall = 0;
+                foreach (MAPIFolder folder in folders)
+                {
+                    fileCountall += folder.Items.Count;
+                }
+
+                wstemp = Daldetia.ExcelApp.ActiveWorkbook.Worksheets.Add();
+                WstempName = System.IO.Path.GetFileNameWithoutExtension(TextBoxPSTFilePath.Text);
+                wstemp.Name = WstempName;
+                var titles = new System.Collections.Generic.List<string>();
+                foreach (CheckBox box in new CheckBox[] { CheckBoxFrom, CheckBoxTo, CheckBoxCC, CheckBoxBCC, CheckBoxRecipients, CheckBoxSubject, CheckBoxBody, CheckBoxAttatchments, CheckBoxReceivedTime })
+                {
+                    if (box.Checked)
+                    {
+                        titles.Add(box.Text);
+                    }
+                }
+                for (int i = 0; i < titles.Count; i++)
+                {
+                    wstemp.Cells[1, i + 1].Value = titles[i];
+                }
+
+                ProgressBarItems.Maximum = (int)Math.Max(1, fileCountall);
+                ProgressBarItems.Value = 0;
+                fileCount = 0;
+                foreach (MAPIFolder folder in folders)
+                {
+                    foreach (object item in folder.Items)
+                    {
+                        System.Windows.Forms.Application.DoEvents();
+                        if (Daldetia.IsCanceled)
+                        {
+                            return;
+                        }
+                        MailItem mail = item as MailItem;
+                        if (mail == null)
+                        {
+                            continue;
+                        }
+                        fileCount++;
+                        WriteMailRow(mail, session, (int)fileCount + 1);
+                        ProgressBarItems.Value = (int)fileCount;
+                    }
+                }
+                wstemp.Select();
+            }
+            catch (Exception ex)
+            {
+                Interaction.MsgBox(Daldetia.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.AppTitle);
+            }
+        }
+
+        private void CollectFolders(MAPIFolder folder, System.Collections.Generic.List<MAPIFolder> folders)
+        {
+            folders.Add(folder);
+            foreach (MAPIFolder child in folder.Folders)
+            {
+                CollectFolders(child, folders);
+            }
+        }
+
+        private void WriteMailRow(MailItem mail, NameSpace session, int row)
+        {
+            ExtractMailItem extract = new ExtractMailItem();
+            extract.FromAddress = GetSenderSmtpAddress(mail, session);
+            extract.ToAddress = mail.To;
+            extract.CCAddress = mail.CC;
+            extract.BCCAddress = mail.BCC;
+            extract.Subject = mail.Subject;
+            extract.Body = mail.Body;
+            extract.Attachments = GetAttachmentNames(mail);
+            extract.ReceivedTime = mail.ReceivedTime.ToString("yyyy/MM/dd HH:mm:ss");
+            foreach (Recipient recipient in mail.Recipients)
+            {
+                extract.RecipientNames.Add(recipient.Name);
+                extract.RecipientAddresses.Add(recipient.Address);
+            }
+            var values = new System.Collections.Generic.List<string>();
+            if (OutputOpinions.needSenderEmailAddress) values.Add(extract.FromAddress);
+            if (OutputOpinions.needTo) values.Add(extract.ToAddress);
+            if (OutputOpinions.needCC) values.Add(extract.CCAddress);
+            if (OutputOpinions.needBCC) values.Add(extract.BCCAddress);
+            if (OutputOpinions.needRecipients) values.Add(string.Join(Daldetia.MAIL_ADDRESS_SPLIT, extract.RecipientAddresses));
+            if (OutputOpinions.needSubject) values.Add(extract.Subject);
+            if (OutputOpinions.needBody) values.Add(extract.Body);
+            if (OutputOpinions.needAttachments) values.Add(extract.Attachments);
+            if (OutputOpinions.needReceivedTime) values.Add(extract.ReceivedTime);
+            for (int i = 0; i < values.Count; i++)
+            {
+                wstemp.Cells[row, i + 1].Value = values[i];
+            }
+        }
+
         private string GetSenderSmtpAddress(MailItem mail, NameSpace session)
         {
             string address;

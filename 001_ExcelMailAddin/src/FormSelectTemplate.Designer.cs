@@ -1054,7 +1054,7 @@ namespace ExcelMailAddin
 					Daldetia.Config.SectionGroups.Add("UserSettingGroup", newConfigSection);
 					newConfigSection.ForceDeclaration(true);
 					Daldetia.Config.Save(ConfigurationSaveMode.Full);
-					ExeConfigurationFileMap userConfigFile = new ExeConfigurationFileMap(Daldetia.Config.FilePath);
+					ExeConfigurationFileMap userConfigFile = new ExeConfigurationFileMap();
 					userConfigFile.ExeConfigFilename = Daldetia.Config.FilePath;
 					Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(userConfigFile, ConfigurationUserLevel.None);
 				}
@@ -1240,7 +1240,7 @@ namespace ExcelMailAddin
 					}
 
 					//追加した設定を反映
-					ExeConfigurationFileMap userConfigFile = new ExeConfigurationFileMap(Daldetia.Config.FilePath);
+					ExeConfigurationFileMap userConfigFile = new ExeConfigurationFileMap();
 					userConfigFile.ExeConfigFilename = Daldetia.Config.FilePath;
 					Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(userConfigFile, ConfigurationUserLevel.None);
 				}
@@ -1286,7 +1286,7 @@ namespace ExcelMailAddin
 					//現在設定値削除
 					Daldetia.Config.Save(ConfigurationSaveMode.Minimal);
 
-					ExeConfigurationFileMap userConfigFile = new ExeConfigurationFileMap(Daldetia.Config.FilePath);
+					ExeConfigurationFileMap userConfigFile = new ExeConfigurationFileMap();
 					userConfigFile.ExeConfigFilename = Daldetia.Config.FilePath;
 					Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(userConfigFile, ConfigurationUserLevel.None);
 
