@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -24,5 +25,30 @@ public static class Host
     public static void CloseForms()
     {
         foreach (Form form in Application.OpenForms.OfType<Form>().ToList()) form.Dispose();
+    }
+}
+
+// Mail accounts as FormAccountSetting saves them, written straight into the user config for the mail tests.
+public static class Accounts
+{
+    public static void Add(string name, string address, bool isDefault)
+    {
+        string group = StringResources.ResourceLookup.lnfZkZe0Ch(2338);
+        if (Daldetia.Config.GetSectionGroup(group) == null) Daldetia.Config.SectionGroups.Add(group, new AccountSettingSectionGroup());
+        System.Configuration.ConfigurationSectionGroup accounts = Daldetia.Config.GetSectionGroup(group);
+        if (accounts.Sections.Get(name) != null) return;
+        AccountSettingSection account = new AccountSettingSection();
+        account.MailAddress = address;
+        account.AccountName = address;
+        account.UserName = name;
+        account.Host = "localhost";
+        account.IsDefaultAccount = isDefault;
+        account.SendWaitingTime = 0;
+        account.SavePath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(account.SavePath);
+        accounts.Sections.Add(name, account);
+        Daldetia.Config.Save();
+        ExeConfigurationFileMap map = new ExeConfigurationFileMap { ExeConfigFilename = Daldetia.Config.FilePath };
+        Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
     }
 }

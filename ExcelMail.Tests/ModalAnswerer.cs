@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 // Answers the message boxes that the code under test shows: a WinForms timer on the test's thread
@@ -15,11 +16,14 @@ public sealed class ModalAnswerer : IDisposable
         this.answers = new Queue<DialogResult>(answers);
         timer.Tick += delegate
         {
-            foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (!form.Modal || !form.Visible) continue;
                 Texts.Add(Describe(form));
-                form.DialogResult = this.answers.Count > 0 ? this.answers.Dequeue() : DialogResult.OK;
+                Button first = form.Controls.OfType<Button>().FirstOrDefault();
+                if (this.answers.Count > 0) form.DialogResult = this.answers.Dequeue();
+                else if (first != null) first.PerformClick();
+                else form.DialogResult = DialogResult.OK;
             }
         };
         timer.Start();
@@ -27,7 +31,9 @@ public sealed class ModalAnswerer : IDisposable
 
     private static string Describe(Control control)
     {
-        string text = control.Text;
+        // A message box draws its text: its form keeps it in a field.
+        System.Reflection.FieldInfo message = control.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        string text = control.Text + (message == null ? "" : " " + message.GetValue(control));
         foreach (Control child in control.Controls) text += " " + Describe(child);
         return text;
     }
@@ -35,13 +41,5 @@ public sealed class ModalAnswerer : IDisposable
     public void Dispose()
     {
         timer.Dispose();
-    }
-}
-
-static class FormCollectionExtensions
-{
-    public static IEnumerable<Form> Cast(this FormCollection forms)
-    {
-        foreach (Form form in forms) yield return form;
     }
 }

@@ -31,7 +31,7 @@ namespace ExcelMailAddin
                     Daldetia.Config.SectionGroups.Add(StringResources.ResourceLookup.lnfZkZe0Ch(2338), accountSectionGroup);
                     accountSectionGroup.ForceDeclaration();
                     Daldetia.Config.Save(System.Configuration.ConfigurationSaveMode.Full);
-                    var FilePath = new System.Configuration.ExeConfigurationFileMap(Daldetia.Config.FilePath);
+                    var FilePath = new System.Configuration.ExeConfigurationFileMap();
                     FilePath.ExeConfigFilename = Daldetia.Config.FilePath;
                     Daldetia.Config = System.Configuration.ConfigurationManager.OpenMappedExeConfiguration(FilePath, System.Configuration.ConfigurationUserLevel.None);
                     ButtonSetDefault.Enabled = false;

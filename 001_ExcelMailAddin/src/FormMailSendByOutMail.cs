@@ -594,8 +594,8 @@ namespace ExcelMailAddin
                 }
 
                 // 選択範囲を変数に格納する
-                var selection = (Range)worksheet.Application.Selection;
-                if (selection.Rows.Count > 10)
+                var selection = IsSendAllRows ? worksheet.Range(worksheet.Cells[definationSettingSection.TitleRow + 1, 1], worksheet.Cells[worksheet.UsedRange.Rows.Count, 1]) : (Range)worksheet.Application.Selection;
+                if (selection.Rows.Count > worksheet.UsedRange.Rows.Count)
                 {
                     Interaction.MsgBox("選択個所がコンテンツ行を超えています。操作を中断します。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                     return false;
@@ -793,9 +793,9 @@ namespace ExcelMailAddin
                 var dt = DateTime.Now;
                 var mailSender = new MailSender(accountSettingSection, CheckBoxRemainDirectoryFlag, true);
                 // アドレス設定を行いながら送信処理を行う
-                foreach (Range rowRange in ((Range)worksheet.Application.Selection).Rows)
+                foreach (Range rowRange in selection.Rows)
                 {
-                    if (Conversions.ToBoolean(Operators.AndObject(worksheet.Rows[rowRange.Row].Hidden, !definationSettingSection.SendInvisibleRows)))
+                    if (Conversions.ToBoolean(Operators.AndObject(worksheet.Rows[rowRange.Row].Hidden, !definationSettingSection.SendInvisibleRows)) || Operators.ConditionalCompareObjectNotEqual(worksheet.Cells[rowRange.Row, definationSettingSection.SendObjectJudgeColumn].Text, definationSettingSection.SendChar, false))
                     {
                     }
                     else
