@@ -139,4 +139,24 @@ public class MailTests
         Assert.Equal(0, Folder("Outbox").Items.Count);
         Assert.Equal(2, Folder("Sent Items").Items.Count);
     }
+
+    [Fact]
+    public void J7_SystemSheetButtonOffersTheWorkbookThatHoldsIt()
+    {
+        host.App.Workbooks.Add();
+        using (ModalAnswerer answers = new ModalAnswerer(DialogResult.Yes))
+        {
+            host.Click("btnMailTo");
+            Assert.Contains(AppInfo.AccountIcons.SYSTEM_SHEET_ERROR_MSG, answers.Texts.Single());
+        }
+        Assert.Equal("MailAddinSample.xlsx", host.App.ActiveWorkbook.Name);
+        Assert.Equal("_MailAddinConfig", ((Worksheet)host.App.ActiveSheet).Name);
+    }
+
+    [Fact]
+    public void J8_SampleButtonOpensTheShippedSample()
+    {
+        host.Click("btnSampleandPrograss");
+        Assert.Equal(Path.Combine(Host.Dir, "Templates", "MailAddinSample.xlsx"), host.App.ActiveWorkbook.FullName);
+    }
 }
