@@ -10,8 +10,16 @@ public static class Host
 {
     public static readonly string Dir = Path.GetDirectoryName(typeof(Addin).Assembly.Location);
 
-    public static ExcelHost Start(string workbook = null)
+    // Each start gets a config folder of its own unless the test keeps the one before.
+    public static ExcelHost Start(string workbook = null, bool keepConfig = false)
     {
+        if (!keepConfig)
+        {
+            Daldetia.DataFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(Daldetia.DataFolder);
+            Daldetia.Config = null;
+        }
+        Daldetia.ShareFolder = "";
         string copy = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
         File.Copy(workbook ?? Path.Combine(Dir, "Templates", "MailAddinSample.xlsx"), copy);
         return new ExcelHost(new[] { copy });
@@ -20,6 +28,12 @@ public static class Host
     public static T OpenForm<T>() where T : Form
     {
         return Application.OpenForms.OfType<T>().Last();
+    }
+
+    // A control of a form, as the user reaches it.
+    public static T Get<T>(Form form, string name)
+    {
+        return (T)form.GetType().GetProperty(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
     }
 
     public static void CloseForms()

@@ -15,8 +15,8 @@ public class MailTests
     public MailTests()
     {
         File.Delete(Outlook.NameSpace.DefaultStorePath);
-        Accounts.Add("main", "me@example.test", true);
         host = Host.Start();
+        Accounts.Add("main", "me@example.test", true);
         list = (Worksheet)host.App.ActiveWorkbook.Worksheets["送信リスト"];
         list.Cells[4, 2].Value = "鈴木";
         list.Cells[4, 3].Value = "suzuki@example.test";

@@ -34,6 +34,7 @@ namespace ExcelMailAddin
                     var FilePath = new System.Configuration.ExeConfigurationFileMap();
                     FilePath.ExeConfigFilename = Daldetia.Config.FilePath;
                     Daldetia.Config = System.Configuration.ConfigurationManager.OpenMappedExeConfiguration(FilePath, System.Configuration.ConfigurationUserLevel.None);
+                    accountSectionGroup = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
                     ButtonSetDefault.Enabled = false;
                     ButtonDeleteAccount.Enabled = false;
                     SplitContainerSettings.Panel2.Visible = false;
