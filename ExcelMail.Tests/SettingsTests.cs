@@ -2,6 +2,7 @@ using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using ExcelMail.Helper;
 using ExcelMailAddin;
 using Xunit;
@@ -61,6 +62,38 @@ public class SettingsTests
             Assert.Contains("FormAccountSetting_Resources_4", answers.Texts.Single());
         }
         Assert.Equal(0, Daldetia.Config.GetSectionGroup(AccountGroup).Sections.Count);
+        Host.CloseForms();
+    }
+
+    private static void AddDocument(ExcelHost host, string name, bool file, string fileUrl)
+    {
+        host.Click("rbbtnAddSetting");
+        FormDocumentSetting form = Host.OpenForm<FormDocumentSetting>();
+        Host.Get<Button>(form, "ButtonAddDocument").PerformClick();
+        Host.Get<RadioButton>(form, file ? "RadioButtonTypeFile" : "RadioButtonTypeURL").Checked = true;
+        Host.Get<TextBox>(form, "TextBoxDocumentName").Text = name;
+        Host.Get<TextBox>(form, "TextBoxFileURL").Text = fileUrl;
+        Host.Get<Button>(form, "ButtonOK").PerformClick();
+    }
+
+    [Fact]
+    public void J9_DocumentsAreListedByTheRibbonMenu()
+    {
+        ExcelHost host = Host.Start();
+        string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt");
+        File.WriteAllText(file, "");
+        using (ModalAnswerer answers = new ModalAnswerer())
+        {
+            AddDocument(host, "手順書 & 規程", true, file);
+            System.Threading.Thread.Sleep(1100);
+            AddDocument(host, "社内サイト", false, "http://intranet.example.test/docs");
+            AddDocument(host, "間違い", false, "not a url");
+            Assert.Contains(answers.Texts, t => t.Contains("URLを入力してください。"));
+        }
+        XElement[] buttons = host.Menu("btnRibbonOpenMyDocument").Elements().Skip(2).ToArray();
+        Assert.Equal(new[] { "手順書 & 規程", "社内サイト" }, buttons.Select(b => (string)b.Attribute("label")));
+        Assert.Equal(Daldetia.TYPE_FILE + Daldetia.TAG_VALUE_SPLIT + file, (string)buttons[0].Attribute("tag"));
+        Assert.Equal(Daldetia.TYPE_URL + Daldetia.TAG_VALUE_SPLIT + "http://intranet.example.test/docs", (string)buttons[1].Attribute("tag"));
         Host.CloseForms();
     }
 }

@@ -37,6 +37,7 @@ namespace ExcelMailAddin
 					ExeConfigurationFileMap ConfigFileMap = new ExeConfigurationFileMap();
 					ConfigFileMap.ExeConfigFilename = Daldetia.Config.FilePath;
 					Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(ConfigFileMap, ConfigurationUserLevel.None);
+					documentSectionGroup = Daldetia.Config.GetSectionGroup("ロケットドキュメント");
 					//              セクションがないので設定ファイルを新規作成する
 					ButtonDeleteDocument.Enabled = false;
 					SplitContainerSettings.Panel2.Visible = false;
