@@ -33,7 +33,9 @@ public static class Host
     // A control of a form, as the user reaches it.
     public static T Get<T>(Form form, string name)
     {
-        return (T)form.GetType().GetProperty(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
+        System.Reflection.PropertyInfo property = form.GetType().GetProperty(name, flags);
+        return (T)(property != null ? property.GetValue(form) : form.GetType().GetField(name, flags).GetValue(form));
     }
 
     public static void CloseForms()

@@ -96,4 +96,30 @@ public class SettingsTests
         Assert.Equal(Daldetia.TYPE_URL + Daldetia.TAG_VALUE_SPLIT + "http://intranet.example.test/docs", (string)buttons[1].Attribute("tag"));
         Host.CloseForms();
     }
+
+    [Fact]
+    public void J11_TemplateIsSavedAndMergedWithTheMarkedRows()
+    {
+        ExcelHost host = Host.Start();
+        ((NetOffice.ExcelApi.Worksheet)host.App.ActiveWorkbook.Worksheets["送信リスト"]).Activate();
+        host.Click("btnRibbonSheetSave");
+        FormSelectTemplate form = Host.OpenForm<FormSelectTemplate>();
+        using (ModalAnswerer answers = new ModalAnswerer())
+        {
+            Host.Get<Button>(form, "ButtonSave").PerformClick();
+            Assert.Contains("定型テンプレート本文が入力されていません", answers.Texts.Single());
+            Host.Get<TextBox>(form, "txtTemplateName").Text = "案内";
+            Host.Get<TextBox>(form, "txtTemplateBody").Text = "{名前{ 様 ({宛先{)";
+            Host.Get<TextBox>(form, "txtTemplateListStartRow").Text = "1";
+            Host.Get<TextBox>(form, "txtObjectColumn").Text = "A";
+            Host.Get<TextBox>(form, "txtObjectChar").Text = "1";
+            Host.Get<TextBox>(form, "txtChangeLinesNumber").Text = "1";
+            Host.Get<Button>(form, "ButtonSave").PerformClick();
+            Host.Get<Button>(form, "ButtonOK").PerformClick();
+        }
+        Assert.Equal("{名前{ 様 ({宛先{)", ((TemplateSettingSection)Daldetia.Config.GetSectionGroup("UserSettingGroup").Sections.Get("案内")).TemplateBody);
+        string[] merged = Host.Get<TextBox>(form, "txtMailDetails").Text.Split(new[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
+        Assert.Equal(new[] { "山田 様 (yamada@example.test)", "佐藤 様 (sato@example.test)" }, merged);
+        Host.CloseForms();
+    }
 }

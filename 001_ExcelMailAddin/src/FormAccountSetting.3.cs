@@ -201,6 +201,7 @@ namespace ExcelMailAddin
 
                     ExeConfigurationFileMap objFileMap = new ExeConfigurationFileMap() { ExeConfigFilename = Daldetia.Config.FilePath };
                     Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(objFileMap, ConfigurationUserLevel.None);
+                    accountSectionGroup = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
                 }
                 catch (Exception ex)
                 {
@@ -339,6 +340,7 @@ namespace ExcelMailAddin
                             Daldetia.Config.Save();
                             ExeConfigurationFileMap objFileMap = new ExeConfigurationFileMap() { ExeConfigFilename = Daldetia.Config.FilePath };
                             Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(objFileMap, ConfigurationUserLevel.None);
+                            accountSectionGroup = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
                             Close();
                         }
 

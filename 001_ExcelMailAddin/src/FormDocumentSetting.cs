@@ -161,6 +161,7 @@ namespace ExcelMailAddin
 				ExeConfigurationFileMap ConfigFileMap = new ExeConfigurationFileMap();
 				ConfigFileMap.ExeConfigFilename = Daldetia.Config.FilePath;
 				Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(ConfigFileMap, ConfigurationUserLevel.None);
+				documentSectionGroup = Daldetia.Config.GetSectionGroup("ロケットドキュメント");
 				isAddingNew = false;
 				Close();
 
@@ -248,6 +249,7 @@ namespace ExcelMailAddin
 						ExeConfigurationFileMap ConfigFileMap = new ExeConfigurationFileMap();
 						ConfigFileMap.ExeConfigFilename = Daldetia.Config.FilePath;
 						Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(ConfigFileMap, ConfigurationUserLevel.None);
+						documentSectionGroup = Daldetia.Config.GetSectionGroup("ロケットドキュメント");
 					}
 					isDeleted = true;
 					isAddingNew = false;

@@ -1057,6 +1057,7 @@ namespace ExcelMailAddin
 					ExeConfigurationFileMap userConfigFile = new ExeConfigurationFileMap();
 					userConfigFile.ExeConfigFilename = Daldetia.Config.FilePath;
 					Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(userConfigFile, ConfigurationUserLevel.None);
+					newConfigSection = Daldetia.Config.GetSectionGroup("UserSettingGroup");
 				}
 
 				ConfigurationSectionCollection settingSections = newConfigSection.Sections;
@@ -1243,6 +1244,7 @@ namespace ExcelMailAddin
 					ExeConfigurationFileMap userConfigFile = new ExeConfigurationFileMap();
 					userConfigFile.ExeConfigFilename = Daldetia.Config.FilePath;
 					Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(userConfigFile, ConfigurationUserLevel.None);
+					newConfigSection = Daldetia.Config.GetSectionGroup("UserSettingGroup");
 				}
 				catch (Exception)
 				{
@@ -1289,6 +1291,7 @@ namespace ExcelMailAddin
 					ExeConfigurationFileMap userConfigFile = new ExeConfigurationFileMap();
 					userConfigFile.ExeConfigFilename = Daldetia.Config.FilePath;
 					Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(userConfigFile, ConfigurationUserLevel.None);
+					newConfigSection = Daldetia.Config.GetSectionGroup("UserSettingGroup");
 
 					if (ComboBoxTemplate.Items.Count > 0)
 					{
