@@ -66,6 +66,14 @@ public class ExcelHost : Form
         books.SelectedIndexChanged += delegate { if (!refreshing) { ((Workbook)books.SelectedItem).Activate(); RefreshSheet(); } };
         sheets.SelectedIndexChanged += delegate { if (!refreshing) { ((Worksheet)sheets.SelectedItem).Activate(); RefreshSheet(); } };
         selection.Leave += delegate { Select(selection.Text); };
+        // A dialog of the add-in that closes may have changed the sheet.
+        int openForms = 1;
+        Timer watch = new Timer { Interval = 500, Enabled = true };
+        watch.Tick += delegate
+        {
+            if (System.Windows.Forms.Application.OpenForms.Count < openForms) RefreshSheet();
+            openForms = System.Windows.Forms.Application.OpenForms.Count;
+        };
         Controls.Add(grid);
         Controls.Add(sheetBar);
         Controls.Add(bar);
