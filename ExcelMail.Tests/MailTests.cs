@@ -159,4 +159,22 @@ public class MailTests
         host.Click("btnSampleandPrograss");
         Assert.Equal(Path.Combine(Host.Dir, "Templates", "MailAddinSample.xlsx"), host.App.ActiveWorkbook.FullName);
     }
+
+    [Fact]
+    public void MoreThanFiftyAddressedRowsAskForTheLicence()
+    {
+        Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"SOFTWARE\ExcelMailAddInEnterpriseSOFTWARE\Microsoft\Office\Excel\Addins\ExcelMailAddInEnterprise").SetValue("RG01", "");
+        Microsoft.Win32.Registry.CurrentUser.CreateSubKey(StringResources.ResourceLookup.lnfZkZe0Ch(30) + StringResources.ResourceLookup.lnfZkZe0Ch(122));
+        for (int row = 2; row <= 52; row++)
+        {
+            list.Cells[row, 1].Value = "1";
+            list.Cells[row, 3].Value = "c" + row + "@example.test";
+        }
+        using (ModalAnswerer answers = new ModalAnswerer(DialogResult.No))
+        {
+            Assert.False(Send("btnSendSelectedRows", "A2:A52", answers));
+            Assert.Contains("ライセンスキー", answers.Texts.First());
+        }
+        Assert.Equal("", list.Cells[2, 9].Text);
+    }
 }

@@ -120,6 +120,8 @@ public class SettingsTests
         Assert.Equal("{名前{ 様 ({宛先{)", ((TemplateSettingSection)Daldetia.Config.GetSectionGroup("UserSettingGroup").Sections.Get("案内")).TemplateBody);
         string[] merged = Host.Get<TextBox>(form, "txtMailDetails").Text.Split(new[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
         Assert.Equal(new[] { "山田 様 (yamada@example.test)", "佐藤 様 (sato@example.test)" }, merged);
+        Host.Get<Button>(form, "ButtonCopy").PerformClick();
+        Assert.Equal(Host.Get<TextBox>(form, "txtMailDetails").Text, Clipboard.GetText());
         Host.CloseForms();
     }
 }
