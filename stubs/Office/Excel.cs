@@ -17,7 +17,6 @@ namespace NetOffice.ExcelApi
         public object StatusBar;
         public bool Visible;
         public bool DisplayAlerts = true;
-        public bool ScreenUpdating = true;
         public string Version = "16.0";
 
         public Application()
@@ -123,7 +122,6 @@ namespace NetOffice.ExcelApi
         public string Name { get; set; }
         public string FullName;
         public readonly Sheets Worksheets;
-        public bool Saved = true;
         public object Password;
         public Application Application { get; private set; }
 
@@ -172,7 +170,6 @@ namespace NetOffice.ExcelApi
             }
             FullName = file;
             Name = System.IO.Path.GetFileName(file);
-            Saved = true;
         }
 
         public void Close(object saveChanges = null, object filename = null)
@@ -362,7 +359,6 @@ namespace NetOffice.ExcelApi
         public Range Cells { get { return this; } }
         public Range Rows { get { return areas.Count > 1 ? this : new Range(Worksheet, Row, Column, LastRow, LastColumn, true); } }
         public Range Columns { get { return new Range(Worksheet, Row, Column, LastRow, LastColumn); } }
-        public Range EntireRow { get { return new Range(Worksheet, Row, 1, LastRow, 16384, true); } }
         public Areas Areas { get { return new Areas(areas); } }
         public long CountLarge { get { return Count; } }
         public string Address { get { return "$" + Letter(Column) + "$" + Row + (Count > 1 ? ":$" + Letter(LastColumn) + "$" + LastRow : ""); } }
@@ -387,8 +383,6 @@ namespace NetOffice.ExcelApi
                         Worksheet.Values[Workbooks.Key(r, c)] = value is string && (string)value == "" ? null : value;
             }
         }
-
-        public object Value2 { get { return Value; } set { Value = value; } }
 
         public object Text
         {

@@ -42,19 +42,7 @@ namespace NetOffice.OutlookApi
 
         public Accounts Accounts { get { return new Accounts(); } }
 
-        public Folders Folders
-        {
-            get
-            {
-                Folders roots = new Folders(null);
-                foreach (Store store in Stores) roots.List.Add(store.GetRootFolder());
-                return roots;
-            }
-        }
-
         public void AddStore(object store) { Stores.Open((string)store); }
-
-        public void RemoveStore(MAPIFolder folder) { Stores.List.RemoveAll(s => s.Root == folder); }
 
         public Recipient CreateRecipient(string name) { return new Recipient { Name = name, Address = name }; }
 
@@ -112,8 +100,6 @@ namespace NetOffice.OutlookApi
             }
         }
 
-        public string DisplayName { get { return Root.Name; } }
-
         public MAPIFolder GetRootFolder() { return Root; }
 
         internal void Save()
@@ -135,8 +121,6 @@ namespace NetOffice.OutlookApi
         public readonly Folders Folders;
 
         public MAPIFolder() { Folders = new Folders(this); }
-
-        public string FolderPath { get { return Parent == null ? "\\\\" + Name : Parent.FolderPath + "\\" + Name; } }
 
         internal void Load(FolderData data)
         {
@@ -249,7 +233,6 @@ namespace NetOffice.OutlookApi
     public class Account : COMObject
     {
         public string SmtpAddress = Environment.UserName + "@localhost";
-        public string DisplayName { get { return SmtpAddress; } }
     }
 
     public class Accounts : COMObject
