@@ -54,7 +54,6 @@ namespace NetOffice.ExcelApi
         internal Workbooks(Application application) { this.application = application; }
 
         public int Count { get { return List.Count; } }
-        public Workbook this[object index] { get { return index is string ? List.Find(w => w.Name == (string)index) : List[Convert.ToInt32(index) - 1]; } }
         public IEnumerator GetEnumerator() { return new List<Workbook>(List).GetEnumerator(); }
 
         public Workbook Add()
@@ -475,8 +474,6 @@ namespace NetOffice.ExcelApi
     {
         private readonly List<Range> list;
         internal Areas(List<Range> list) { this.list = list; }
-        public int Count { get { return list.Count; } }
-        public Range this[int index] { get { return list[index - 1]; } }
         public IEnumerator<Range> GetEnumerator() { return list.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }

@@ -86,7 +86,7 @@ namespace NetOffice.OutlookApi
         internal Store(string path, string[] folders)
         {
             FilePath = Path.GetFullPath(path);
-            Root = new MAPIFolder { Name = Path.GetFileNameWithoutExtension(path), Store = this };
+            Root = new MAPIFolder { Name = Path.GetFileNameWithoutExtension(path) };
             if (File.Exists(FilePath))
             {
                 using (Stream stream = File.OpenRead(FilePath))
@@ -115,12 +115,8 @@ namespace NetOffice.OutlookApi
     public class MAPIFolder : COMObject
     {
         public string Name;
-        public Store Store;
-        public MAPIFolder Parent;
         public readonly Items Items = new Items();
-        public readonly Folders Folders;
-
-        public MAPIFolder() { Folders = new Folders(this); }
+        public readonly Folders Folders = new Folders();
 
         internal void Load(FolderData data)
         {
@@ -140,10 +136,6 @@ namespace NetOffice.OutlookApi
     public class Folders : COMObject, IEnumerable
     {
         internal readonly List<MAPIFolder> List = new List<MAPIFolder>();
-        private readonly MAPIFolder parent;
-
-        internal Folders(MAPIFolder parent) { this.parent = parent; }
-
         public int Count { get { return List.Count; } }
 
         public MAPIFolder this[object index]
@@ -155,7 +147,7 @@ namespace NetOffice.OutlookApi
 
         public MAPIFolder Add(string name, object type = null)
         {
-            MAPIFolder folder = new MAPIFolder { Name = name, Parent = parent, Store = parent == null ? null : parent.Store };
+            MAPIFolder folder = new MAPIFolder { Name = name };
             List.Add(folder);
             return folder;
         }
