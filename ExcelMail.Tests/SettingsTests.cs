@@ -97,6 +97,25 @@ public class SettingsTests
         Host.CloseForms();
     }
 
+    private static void SaveTemplate(FormSelectTemplate form, string name, string body)
+    {
+        Host.Get<TextBox>(form, "txtTemplateName").Text = name;
+        Host.Get<TextBox>(form, "txtTemplateBody").Text = body;
+        Host.Get<TextBox>(form, "txtTemplateListStartRow").Text = "1";
+        Host.Get<TextBox>(form, "txtObjectColumn").Text = "A";
+        Host.Get<TextBox>(form, "txtObjectChar").Text = "1";
+        Host.Get<TextBox>(form, "txtChangeLinesNumber").Text = "1";
+        Host.Get<Button>(form, "ButtonSave").PerformClick();
+    }
+
+    // The template form as the ribbon opens it again, and the names its drop-down lists.
+    private static string[] ReopenedTemplates(ExcelHost host)
+    {
+        Host.CloseForms();
+        host.Click("btnRibbonSheetSave");
+        return Host.Get<ComboBox>(Host.OpenForm<FormSelectTemplate>(), "ComboBoxTemplate").Items.Cast<string>().ToArray();
+    }
+
     [Fact]
     public void J11_TemplateIsSavedAndMergedWithTheMarkedRows()
     {
@@ -108,20 +127,59 @@ public class SettingsTests
         {
             Host.Get<Button>(form, "ButtonSave").PerformClick();
             Assert.Contains("定型テンプレート本文が入力されていません", answers.Texts.Single());
-            Host.Get<TextBox>(form, "txtTemplateName").Text = "案内";
-            Host.Get<TextBox>(form, "txtTemplateBody").Text = "{名前{ 様 ({宛先{)";
-            Host.Get<TextBox>(form, "txtTemplateListStartRow").Text = "1";
-            Host.Get<TextBox>(form, "txtObjectColumn").Text = "A";
-            Host.Get<TextBox>(form, "txtObjectChar").Text = "1";
-            Host.Get<TextBox>(form, "txtChangeLinesNumber").Text = "1";
-            Host.Get<Button>(form, "ButtonSave").PerformClick();
+            SaveTemplate(form, "案内", "{名前{ 様 ({宛先{)");
+            Assert.Contains("案内 の定型文を登録しました", answers.Texts.Last());
             Host.Get<Button>(form, "ButtonOK").PerformClick();
         }
         Assert.Equal("{名前{ 様 ({宛先{)", ((TemplateSettingSection)Daldetia.Config.GetSectionGroup("UserSettingGroup").Sections.Get("案内")).TemplateBody);
+        Assert.Equal("案内", Host.Get<ComboBox>(form, "ComboBoxTemplate").SelectedItem);
         string[] merged = Host.Get<TextBox>(form, "txtMailDetails").Text.Split(new[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
         Assert.Equal(new[] { "山田 様 (yamada@example.test)", "佐藤 様 (sato@example.test)" }, merged);
         Host.Get<Button>(form, "ButtonCopy").PerformClick();
         Assert.Equal(Host.Get<TextBox>(form, "txtMailDetails").Text, Clipboard.GetText());
+        Assert.Equal(new[] { "案内" }, ReopenedTemplates(host));
+        Host.CloseForms();
+    }
+
+    [Fact]
+    public void DeletedTemplateStaysGoneAfterTheHostRestarts()
+    {
+        ExcelHost host = Host.Start();
+        host.Click("btnRibbonSheetSave");
+        FormSelectTemplate form = Host.OpenForm<FormSelectTemplate>();
+        ComboBox templates = Host.Get<ComboBox>(form, "ComboBoxTemplate");
+        using (ModalAnswerer answers = new ModalAnswerer(DialogResult.Yes))
+        {
+            SaveTemplate(form, "請求", "請求書");
+            SaveTemplate(form, "案内", "ご案内");
+            templates.SelectedItem = "案内";
+            Host.Get<Button>(form, "ButtonDeleteDefination").PerformClick();
+        }
+        Assert.Equal(new[] { "請求" }, templates.Items.Cast<string>());
+        Daldetia.Config = null;
+        host = Host.Start(keepConfig: true);
+        Assert.Equal(new[] { "請求" }, ReopenedTemplates(host));
+        Host.CloseForms();
+    }
+
+    [Fact]
+    public void DeletedDocumentLeavesNoEntryInTheFormOrTheMenu()
+    {
+        ExcelHost host = Host.Start();
+        using (ModalAnswerer answers = new ModalAnswerer(DialogResult.Yes))
+        {
+            AddDocument(host, "手順書", false, "http://intranet.example.test/a");
+            System.Threading.Thread.Sleep(1100);
+            AddDocument(host, "規程", false, "http://intranet.example.test/b");
+            host.Click("rbbtnAddSetting");
+            Host.Get<Button>(Host.OpenForm<FormDocumentSetting>(), "ButtonDeleteDocument").PerformClick();
+        }
+        Daldetia.Config = null;
+        host = Host.Start(keepConfig: true);
+        Assert.Equal(new[] { "規程" }, host.Menu("btnRibbonOpenMyDocument").Elements().Skip(2).Select(b => (string)b.Attribute("label")));
+        host.Click("rbbtnAddSetting");
+        ListView listed = Host.Get<ListView>(Host.OpenForm<FormDocumentSetting>(), "ListViewDocuments");
+        Assert.Equal(new[] { "規程" }, listed.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
         Host.CloseForms();
     }
 }

@@ -257,6 +257,24 @@ namespace ExcelMailAddin
          string fileName=fullFilePath.Replace("/","").Replace(@"\","").Replace("<","").Replace(">","").Replace(":","").Replace("\"","").Replace("|","").Replace("?","").Replace("*","");
          return fileName;
       }
+        //Mono は削除したセクションの宣言を残すため、保存済み設定ファイルから除く
+        public static void RemoveSavedSection(string groupName, string sectionName)
+        {
+            System.Xml.Linq.XDocument doc = System.Xml.Linq.XDocument.Load(Config.FilePath);
+            foreach (System.Xml.Linq.XElement group in System.Linq.Enumerable.ToList(doc.Root.Descendants()))
+            {
+                if (group.Name.LocalName == groupName || (string)group.Attribute("name") == groupName)
+                {
+                    foreach (System.Xml.Linq.XElement section in System.Linq.Enumerable.ToList(group.Elements()))
+                    {
+                        if (section.Name.LocalName == sectionName || (string)section.Attribute("name") == sectionName) section.Remove();
+                    }
+                    //空のグループを <x/> と書くと Mono は読めない
+                    if (!group.HasElements) group.Value = "";
+                }
+            }
+            doc.Save(Config.FilePath);
+        }
 
 
 

@@ -244,8 +244,9 @@ namespace ExcelMailAddin
 						ListViewDocuments.SelectedItems[0].Remove();
 					} else {
 						documentSectionGroup.Sections.Remove(ListViewDocuments.SelectedItems[0].SubItems[0].Text);
-						ListViewDocuments.SelectedItems[0].Remove();
 						Daldetia.Config.Save();
+						Daldetia.RemoveSavedSection("ロケットドキュメント", ListViewDocuments.SelectedItems[0].SubItems[0].Text);
+						ListViewDocuments.SelectedItems[0].Remove();
 						ExeConfigurationFileMap ConfigFileMap = new ExeConfigurationFileMap();
 						ConfigFileMap.ExeConfigFilename = Daldetia.Config.FilePath;
 						Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(ConfigFileMap, ConfigurationUserLevel.None);

@@ -1227,7 +1227,7 @@ namespace ExcelMailAddin
 						Daldetia.Config.Save();
 
 						//プルダウンにも新規追加
-						var intIndex = ComboBoxTemplate.Items.Add(Setting.SectionInformation.Name);
+						var intIndex = ComboBoxTemplate.Items.Add(txtTemplateName.Text.Trim());
 
 						if (Setting.IsDefaultDefination)
 						{
@@ -1284,9 +1284,10 @@ namespace ExcelMailAddin
 				{
 					//カレントから削除
 					newConfigSection.Sections.Remove(ComboBoxTemplate.Text);
-					ComboBoxTemplate.Items.Remove(ComboBoxTemplate.SelectedItem);
 					//現在設定値削除
 					Daldetia.Config.Save(ConfigurationSaveMode.Minimal);
+					Daldetia.RemoveSavedSection("UserSettingGroup", ComboBoxTemplate.Text);
+					ComboBoxTemplate.Items.Remove(ComboBoxTemplate.SelectedItem);
 
 					ExeConfigurationFileMap userConfigFile = new ExeConfigurationFileMap();
 					userConfigFile.ExeConfigFilename = Daldetia.Config.FilePath;
@@ -1324,7 +1325,7 @@ namespace ExcelMailAddin
 		{
 			try
 			{
-				if (newConfigSection != null)
+				if (newConfigSection != null && ComboBoxTemplate.SelectedItem != null)
 				{
 					Setting = newConfigSection.Sections.Get(ComboBoxTemplate.SelectedItem.ToString()) as TemplateSettingSection;
 
