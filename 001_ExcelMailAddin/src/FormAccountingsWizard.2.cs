@@ -140,6 +140,11 @@ namespace ExcelMailAddin
 
 			try
 			{
+				if (configurationSectionGroup == null)
+				{
+					Daldetia.Config.SectionGroups.Add(StringResources.ResourceLookup.lnfZkZe0Ch(10278), new AccountingGenerationSectionGroup());
+					configurationSectionGroup = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(10278));
+				}
 				if (configurationSectionGroup.Sections.Get(ComboBoxDefinationName.Text.Trim()) != null)
 				{
 					if (Interaction.MsgBox(String.Format(AppInfo.AccountIcons.IkAmNPeaai(), ComboBoxDefinationName.Text.Trim()), MsgBoxStyle.YesNo | MsgBoxStyle.Question, AppInfo.AccountIcons.BhSmFB5wcK()) == MsgBoxResult.Yes)

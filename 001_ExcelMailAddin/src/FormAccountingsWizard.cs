@@ -341,15 +341,6 @@ namespace ExcelMailAddin
         {
             base.Load += FormAccountingsWizard_Load;
             configurationSectionGroup = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(10278));
-            if (configurationSectionGroup == null)
-            {
-                Daldetia.Config.SectionGroups.Add(StringResources.ResourceLookup.lnfZkZe0Ch(10278), new AccountingGenerationSectionGroup());
-                Daldetia.Config.Save(ConfigurationSaveMode.Full);
-                ExeConfigurationFileMap Filemap = new ExeConfigurationFileMap();
-                Filemap.ExeConfigFilename = Daldetia.Config.FilePath;
-                Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(Filemap, ConfigurationUserLevel.None);
-                configurationSectionGroup = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(10278));
-            }
             InitializeComponent();
             TabControlAccountingsWizard.TabPages.Remove(this.TabPageOutputSheet);
         }
