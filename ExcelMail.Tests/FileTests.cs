@@ -73,7 +73,6 @@ public class FileTests
         ExcelHost host = Host.Start();
         host.Click("rbbtnRibbonAccounting");
         FormAccountingsWizard form = Host.OpenForm<FormAccountingsWizard>();
-        Assert.NotNull(Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(10278)));
         using (ModalAnswerer answers = new ModalAnswerer())
         {
             Host.Get<Button>(form, "ButtonSave").PerformClick();
@@ -82,6 +81,24 @@ public class FileTests
             Assert.Equal(new[] { AppInfo.AccountIcons.ArmmrlcmiN(), AppInfo.AccountIcons.D9SmR7WPHi() }, answers.Texts.Select(t => t.Split(' ')[1]));
         }
         Host.CloseForms();
+    }
+
+    [Fact]
+    public void WizardOpenedAndClosedLeavesAConfigTheNextStartReads()
+    {
+        ExcelHost host = Host.Start();
+        Accounts.Add("main", "me@example.test", true);
+        string saved = File.ReadAllText(Daldetia.Config.FilePath);
+        using (ModalAnswerer answers = new ModalAnswerer())
+        {
+            host.Click("rbbtnRibbonAccounting");
+            Host.CloseForms();
+            Assert.Equal(saved, File.ReadAllText(Daldetia.Config.FilePath));
+            Daldetia.Config = null;
+            Host.Start(keepConfig: true);
+            Assert.Empty(answers.Texts);
+        }
+        Assert.NotNull(Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338)).Sections.Get("main"));
     }
 
     [Fact]
@@ -121,6 +138,14 @@ public class FileTests
         Assert.Equal(Path.GetFileNameWithoutExtension(store), sheet.Name);
         Assert.Equal(new[] { "From", "Subject", "from@example.test", "見積", "from@example.test", "請求", "from@example.test", "納品", "" },
             Enumerable.Range(1, 4).SelectMany(r => new[] { (string)sheet.Cells[r, 1].Text, (string)sheet.Cells[r, 2].Text }).Concat(new[] { (string)sheet.Cells[1, 3].Text }));
+
+        // A second import of the same store cannot take the sheet's name.
+        using (ModalAnswerer answers = new ModalAnswerer())
+        {
+            Host.Get<Button>(form, "ButtonImport").PerformClick();
+            Assert.Contains(sheet.Name, answers.Texts.Single());
+        }
+        Assert.Single(host.App.ActiveWorkbook.Worksheets.Cast<Worksheet>(), s => s.Name == sheet.Name);
         Host.CloseForms();
     }
 

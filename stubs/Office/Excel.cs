@@ -229,7 +229,21 @@ namespace NetOffice.ExcelApi
 
     public class Worksheet : COMObject
     {
-        public string Name { get; set; }
+        private string name;
+
+        // Excel refuses a name that another sheet of the workbook has.
+        public string Name
+        {
+            get { return name; }
+            set
+            {
+                if (Parent.Sheets.List.Exists(s => s != this && string.Equals(s.Name, value, StringComparison.OrdinalIgnoreCase)))
+                {
+                    throw new System.Runtime.InteropServices.COMException("The sheet name '" + value + "' is taken by another sheet of this workbook.");
+                }
+                name = value;
+            }
+        }
         public bool Visible = true;
         internal readonly Dictionary<long, object> Values = new Dictionary<long, object>();
         internal readonly HashSet<int> HiddenRows = new HashSet<int>();
@@ -238,7 +252,7 @@ namespace NetOffice.ExcelApi
         internal Worksheet(Workbook parent, string name)
         {
             Parent = parent;
-            Name = name;
+            this.name = name;
         }
 
         public Workbook Parent { get; internal set; }
