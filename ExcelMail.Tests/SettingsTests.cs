@@ -163,6 +163,24 @@ public class SettingsTests
     }
 
     [Fact]
+    public void DocumentFormClosedUnsavedLeavesAConfigTheNextStartReads()
+    {
+        ExcelHost host = Host.Start();
+        using (ModalAnswerer answers = new ModalAnswerer())
+        {
+            AddAccount(host, "main", "me@example.test", "", answers);
+            Host.CloseForms();
+            host.Click("rbbtnAddSetting");
+            Host.CloseForms();
+            Daldetia.Config = null;
+            Host.Start(keepConfig: true);
+            Assert.Empty(answers.Texts);
+        }
+        Assert.NotNull(Daldetia.Config.GetSectionGroup(AccountGroup).Sections.Get("main"));
+        Host.CloseForms();
+    }
+
+    [Fact]
     public void DeletedDocumentLeavesNoEntryInTheFormOrTheMenu()
     {
         ExcelHost host = Host.Start();

@@ -519,6 +519,7 @@ namespace ExcelMailAddin
                 //ユーザ設定ファイルを取得
                 ExeConfigurationFileMap map = new ExeConfigurationFileMap();
                 map.ExeConfigFilename = appPath;
+                Daldetia.CloseEmptySectionGroups(appPath);
                 Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
             }
             

@@ -269,11 +269,19 @@ namespace ExcelMailAddin
                     {
                         if (section.Name.LocalName == sectionName || (string)section.Attribute("name") == sectionName) section.Remove();
                     }
-                    //空のグループを <x/> と書くと Mono は読めない
-                    if (!group.HasElements) group.Value = "";
                 }
             }
             doc.Save(Config.FilePath);
+        }
+        //Mono は項目のないグループの宣言 <sectionGroup ... /> を読み戻せないため、終了タグ付きに書き直す
+        public static void CloseEmptySectionGroups(string filePath)
+        {
+            System.Xml.Linq.XDocument doc = System.Xml.Linq.XDocument.Load(filePath);
+            foreach (System.Xml.Linq.XElement group in doc.Root.Descendants("sectionGroup"))
+            {
+                if (group.IsEmpty) group.Value = "";
+            }
+            doc.Save(filePath);
         }
 
 

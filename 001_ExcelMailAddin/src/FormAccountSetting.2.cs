@@ -33,6 +33,7 @@ namespace ExcelMailAddin
                     Daldetia.Config.Save(System.Configuration.ConfigurationSaveMode.Full);
                     var FilePath = new System.Configuration.ExeConfigurationFileMap();
                     FilePath.ExeConfigFilename = Daldetia.Config.FilePath;
+                    Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
                     Daldetia.Config = System.Configuration.ConfigurationManager.OpenMappedExeConfiguration(FilePath, System.Configuration.ConfigurationUserLevel.None);
                     accountSectionGroup = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
                     ButtonSetDefault.Enabled = false;

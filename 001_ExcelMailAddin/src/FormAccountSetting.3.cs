@@ -200,6 +200,7 @@ namespace ExcelMailAddin
                     }
 
                     ExeConfigurationFileMap objFileMap = new ExeConfigurationFileMap() { ExeConfigFilename = Daldetia.Config.FilePath };
+                    Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
                     Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(objFileMap, ConfigurationUserLevel.None);
                     accountSectionGroup = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
                 }
@@ -339,6 +340,7 @@ namespace ExcelMailAddin
                             ListViewAccounts.SelectedItems[0].Remove();
                             Daldetia.Config.Save();
                             ExeConfigurationFileMap objFileMap = new ExeConfigurationFileMap() { ExeConfigFilename = Daldetia.Config.FilePath };
+                            Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
                             Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(objFileMap, ConfigurationUserLevel.None);
                             accountSectionGroup = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
                             Close();

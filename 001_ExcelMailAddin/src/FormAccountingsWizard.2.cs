@@ -233,6 +233,7 @@ namespace ExcelMailAddin
 					//刷新内存中的设置
 					ExeConfigurationFileMap Filemap = new ExeConfigurationFileMap();
 					Filemap.ExeConfigFilename = Daldetia.Config.FilePath;
+					Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
 					Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(Filemap, ConfigurationUserLevel.None);
 				}
 				catch (Exception ex)

@@ -36,6 +36,7 @@ namespace ExcelMailAddin
 					Daldetia.Config.Save(ConfigurationSaveMode.Full);
 					ExeConfigurationFileMap ConfigFileMap = new ExeConfigurationFileMap();
 					ConfigFileMap.ExeConfigFilename = Daldetia.Config.FilePath;
+					Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
 					Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(ConfigFileMap, ConfigurationUserLevel.None);
 					documentSectionGroup = Daldetia.Config.GetSectionGroup("ロケットドキュメント");
 					//              セクションがないので設定ファイルを新規作成する
@@ -160,6 +161,7 @@ namespace ExcelMailAddin
 
 				ExeConfigurationFileMap ConfigFileMap = new ExeConfigurationFileMap();
 				ConfigFileMap.ExeConfigFilename = Daldetia.Config.FilePath;
+				Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
 				Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(ConfigFileMap, ConfigurationUserLevel.None);
 				documentSectionGroup = Daldetia.Config.GetSectionGroup("ロケットドキュメント");
 				isAddingNew = false;
@@ -249,6 +251,7 @@ namespace ExcelMailAddin
 						ListViewDocuments.SelectedItems[0].Remove();
 						ExeConfigurationFileMap ConfigFileMap = new ExeConfigurationFileMap();
 						ConfigFileMap.ExeConfigFilename = Daldetia.Config.FilePath;
+						Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
 						Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(ConfigFileMap, ConfigurationUserLevel.None);
 						documentSectionGroup = Daldetia.Config.GetSectionGroup("ロケットドキュメント");
 					}

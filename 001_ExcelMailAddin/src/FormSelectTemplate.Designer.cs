@@ -1056,6 +1056,7 @@ namespace ExcelMailAddin
 					Daldetia.Config.Save(ConfigurationSaveMode.Full);
 					ExeConfigurationFileMap userConfigFile = new ExeConfigurationFileMap();
 					userConfigFile.ExeConfigFilename = Daldetia.Config.FilePath;
+					Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
 					Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(userConfigFile, ConfigurationUserLevel.None);
 					newConfigSection = Daldetia.Config.GetSectionGroup("UserSettingGroup");
 				}
@@ -1243,6 +1244,7 @@ namespace ExcelMailAddin
 					//追加した設定を反映
 					ExeConfigurationFileMap userConfigFile = new ExeConfigurationFileMap();
 					userConfigFile.ExeConfigFilename = Daldetia.Config.FilePath;
+					Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
 					Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(userConfigFile, ConfigurationUserLevel.None);
 					newConfigSection = Daldetia.Config.GetSectionGroup("UserSettingGroup");
 				}
@@ -1291,6 +1293,7 @@ namespace ExcelMailAddin
 
 					ExeConfigurationFileMap userConfigFile = new ExeConfigurationFileMap();
 					userConfigFile.ExeConfigFilename = Daldetia.Config.FilePath;
+					Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
 					Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(userConfigFile, ConfigurationUserLevel.None);
 					newConfigSection = Daldetia.Config.GetSectionGroup("UserSettingGroup");
 
