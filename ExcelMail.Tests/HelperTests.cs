@@ -30,6 +30,34 @@ public class HelperTests
     }
 
     [Fact]
+    public void ProvidersFileFailuresAreReportedAndTheFileIsKept()
+    {
+        string file = Path.GetTempFileName();
+        File.WriteAllText(file, "<Providers />");
+        string missing = Path.Combine(file + ".dir", "providers.xml");
+        System.Exception error;
+        Providers providers;
+        ProvidersProvider provider;
+        using (new ModalAnswerer())
+        {
+            // Two items named by one element name can't be written: the file keeps what it held.
+            Providers unwritable = new Providers();
+            unwritable.Provider.Add(new ProvidersProvider { Items = new[] { "a", "b" }, ItemsElementName = new[] { ItemsChoiceType.smtp } });
+            Assert.False(unwritable.SaveToFile(file, out error));
+            Assert.NotNull(error);
+            Assert.Equal("<Providers />", File.ReadAllText(file));
+            Assert.False(new ProvidersProvider().SaveToFile(missing, out error));
+            Assert.False(new Providers().SaveToFile(missing, out error));
+
+            Assert.False(Providers.Deserialize("<Providers>", out providers));
+            Assert.False(ProvidersProvider.Deserialize("<Provider>", out provider));
+            Assert.False(Providers.LoadFromFile(missing, out providers, out error));
+            Assert.NotNull(error);
+            Assert.False(ProvidersProvider.LoadFromFile(missing, out provider));
+        }
+    }
+
+    [Fact]
     public void DecryptOfEmptyOrBrokenCipherGivesEmptyText()
     {
         Assert.Equal("", Encrypter.Decrypt(""));

@@ -57,12 +57,12 @@ namespace ExcelMail.Helper {
                 System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(ms, settings);
 				GetSerializer().Serialize(writer, this);
                 ms.Seek(0, System.IO.SeekOrigin.Begin);
-                reader = new System.IO.StreamReader(ms);
+                reader = new System.IO.StreamReader(ms, encoding);
     			return reader.ReadToEnd();
 			} 
 			catch (System.Exception ex) {
                 System.Windows.Forms.MessageBox.Show(ex.StackTrace);
-				return "";
+				throw;
 			}
 			finally {
                 if (reader != null) {
@@ -132,7 +132,7 @@ namespace ExcelMail.Helper {
             }
             catch (System.Exception ex) {
                 System.Windows.Forms.MessageBox.Show(ex.StackTrace);
-                return null;
+                throw;
             }
             finally {
                 if (stringReader != null) {
@@ -192,13 +192,13 @@ namespace ExcelMail.Helper {
             System.IO.StreamWriter sw = null;
 			try {
                 string xml = Serialize(encoding);
-				sw = new System.IO.StreamWriter(fileName, false, System.Text.Encoding.UTF8);
+				sw = new System.IO.StreamWriter(fileName, false, encoding);
 				sw.WriteLine(xml);
 				sw.Close();
 			}
 			catch (System.Exception ex) {
                 System.Windows.Forms.MessageBox.Show(ex.StackTrace);
-                return;
+                throw;
 			}
 			finally {
                 if (sw != null) {
@@ -284,7 +284,7 @@ namespace ExcelMail.Helper {
 			}
 			catch (System.Exception ex) {
                 System.Windows.Forms.MessageBox.Show(ex.StackTrace);
-                return null;
+                throw;
 			}
 			finally {
                 if (file != null) {
