@@ -82,13 +82,35 @@ public class MailTests
     [Fact]
     public void WrongColumnLetterInTheSystemSheetIsRefused()
     {
-        ((Worksheet)host.App.ActiveWorkbook.Worksheets["_MailAddinConfig"]).Cells[7, 4].Value = "1A";
+        Worksheet config = (Worksheet)host.App.ActiveWorkbook.Worksheets["_MailAddinConfig"];
+        config.Cells[7, 4].Value = "1A";
         FormMailSendByOutMail form = new FormMailSendByOutMail(host.App.ActiveWorkbook);
         using (ModalAnswerer answers = new ModalAnswerer())
         {
             Assert.False(form.checkConfigurations(host.App.ActiveWorkbook));
             Assert.Contains("宛先列", answers.Texts.Single());
         }
+        config.Cells[7, 4].Value = "C";
+        config.Cells[8, 4].Value = null;
+        form = new FormMailSendByOutMail(host.App.ActiveWorkbook);
+        using (ModalAnswerer answers = new ModalAnswerer())
+        {
+            Assert.False(form.checkConfigurations(host.App.ActiveWorkbook));
+            Assert.Contains("CC列", answers.Texts.Single());
+        }
+    }
+
+    [Fact]
+    public void HtmlMailSwitchTakesOnInCapitals()
+    {
+        ((Worksheet)host.App.ActiveWorkbook.Worksheets["_MailAddinConfig"]).Cells[39, 4].Value = "ON";
+        using (new ModalAnswerer())
+        {
+            host.Click("btnMailPreview");
+        }
+        Assert.Equal(2, Folder("Outbox").Items.Count);
+        Assert.All(Folder("Outbox").Items.Cast<Outlook.MailItem>(), m => Assert.Equal(Outlook.Enums.OlBodyFormat.olFormatHTML, m.BodyFormat));
+        Host.CloseForms();
     }
 
     [Fact]

@@ -53,6 +53,26 @@ public class SettingsTests
     }
 
     [Fact]
+    public void ServerDefaultsFollowTheMailDomainWhenTheAddressIsLeft()
+    {
+        ExcelHost host = Host.Start();
+        host.Click("btnConfigure");
+        FormAccountSetting form = Host.OpenForm<FormAccountSetting>();
+        Host.Get<Button>(form, "ButtonAddAccount").PerformClick();
+        TextBox address = Host.Get<TextBox>(form, "TextBoxMailAddress");
+        System.Reflection.MethodInfo leave = typeof(Control).GetMethod("OnLostFocus", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        address.Text = "me@localhost";
+        leave.Invoke(address, new object[] { System.EventArgs.Empty });
+        Assert.False(Host.Get<CheckBox>(form, "CheckBoxEnableSsl").Checked);
+        Assert.Equal("25", Host.Get<TextBox>(form, "TextBoxPort").Text);
+        address.Text = "me@example.test";
+        leave.Invoke(address, new object[] { System.EventArgs.Empty });
+        Assert.True(Host.Get<CheckBox>(form, "CheckBoxEnableSsl").Checked);
+        Assert.Equal("465", Host.Get<TextBox>(form, "TextBoxPort").Text);
+        Host.CloseForms();
+    }
+
+    [Fact]
     public void AccountWithAnInvalidAddressIsRefused()
     {
         ExcelHost host = Host.Start();
@@ -87,11 +107,21 @@ public class SettingsTests
             AddDocument(host, "手順書 & 規程", true, file);
             System.Threading.Thread.Sleep(1100);
             AddDocument(host, "社内サイト", false, "http://intranet.example.test/docs");
+            System.Threading.Thread.Sleep(1100);
+            AddDocument(host, "検証環境", false, "https://Staging.example.test:8443/index.html?lang=ja");
             AddDocument(host, "間違い", false, "not a url");
             Assert.Contains(answers.Texts, t => t.Contains("URLを入力してください。"));
+
+            // An edit that fails its check stays on screen when the user goes on to add another document.
+            host.Click("rbbtnAddSetting");
+            FormDocumentSetting form = Host.OpenForm<FormDocumentSetting>();
+            Host.Get<TextBox>(form, "TextBoxFileURL").Text = "not a url";
+            Host.Get<Button>(form, "ButtonAddDocument").PerformClick();
+            Assert.Equal(3, Host.Get<ListView>(form, "ListViewDocuments").Items.Count);
+            Assert.Equal("not a url", Host.Get<TextBox>(form, "TextBoxFileURL").Text);
         }
         XElement[] buttons = host.Menu("btnRibbonOpenMyDocument").Elements().Skip(2).ToArray();
-        Assert.Equal(new[] { "手順書 & 規程", "社内サイト" }, buttons.Select(b => (string)b.Attribute("label")));
+        Assert.Equal(new[] { "手順書 & 規程", "社内サイト", "検証環境" }, buttons.Select(b => (string)b.Attribute("label")));
         Assert.Equal(Daldetia.TYPE_FILE + Daldetia.TAG_VALUE_SPLIT + file, (string)buttons[0].Attribute("tag"));
         Assert.Equal(Daldetia.TYPE_URL + Daldetia.TAG_VALUE_SPLIT + "http://intranet.example.test/docs", (string)buttons[1].Attribute("tag"));
         Host.CloseForms();

@@ -40,7 +40,7 @@ namespace ExcelMailAddin
             {
                 return 0;
             }
-            else if (shp.Type == OfficeApi.Enums.MsoShapeType.msoAutoShape &
+            else if (shp.Type == OfficeApi.Enums.MsoShapeType.msoLine &
                    !(shp.Line.BeginArrowheadStyle == OfficeApi.Enums.MsoArrowheadStyle.msoArrowheadNone) &
                    !(shp.Line.EndArrowheadStyle == OfficeApi.Enums.MsoArrowheadStyle.msoArrowheadNone))
             {

@@ -163,7 +163,7 @@ namespace ExcelMailAddin
                 if (ssl != null)
                 {
                     if (ssl.ToLower().Equals("false"))
-                        CheckBoxEnableSsl.Checked = true;
+                        CheckBoxEnableSsl.Checked = false;
                     else if (true == bool.TryParse(ssl, out bool result))
                         CheckBoxEnableSsl.Checked = result;
                     else

@@ -6,13 +6,13 @@ namespace ExcelMailAddin {
         internal virtual System.Windows.Forms.TabControl TabControlAccountingsWizard { get { return this.tabControlAccountingsWizard; } [global::System.Diagnostics.DebuggerNonUserCode] [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set {
                 if (this.tabControlAccountingsWizard != null)
                 {
-                    this.tabControlAccountingsWizard.TabIndexChanged -= this.ValidateColumnsTab;
+                    this.tabControlAccountingsWizard.SelectedIndexChanged -= this.ValidateColumnsTab;
                     this.tabControlAccountingsWizard.Click -= this.LoadWorkbookColumns;
                 }
                 this.tabControlAccountingsWizard = value;
                 if (this.tabControlAccountingsWizard != null)
                 {
-                    this.tabControlAccountingsWizard.TabIndexChanged += this.ValidateColumnsTab;
+                    this.tabControlAccountingsWizard.SelectedIndexChanged += this.ValidateColumnsTab;
                     this.tabControlAccountingsWizard.Click += this.LoadWorkbookColumns;
                 }
             }

@@ -129,11 +129,13 @@ namespace ExcelMailAddin
 				if (RadioButtonTypeFile.Checked && !System.IO.File.Exists(Strings.Trim(TextBoxFileURL.Text))) {
 					//                                           ファイルの存在チェック
 					Interaction.MsgBox("ドキュメントを保存する場所はファイルとなっていますが" + "指定パスにファイルが存在しなかったので" + "ドキュメントを保存できません。ファイルを選択しなおしてください。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetProductionTool());
+					saveSucceeded = false;
 					return;
 				}
 
-				if (RadioButtonTypeURL.Checked && !Regex.IsMatch(Strings.Trim(TextBoxFileURL.Text), "^(http://)?[a-z]+[a-z0-9]*(\\.[a-z0-9]+)+(/[a-z0-9-_%&\\?]*)*/?$")) {
+				if (RadioButtonTypeURL.Checked && !Regex.IsMatch(Strings.Trim(TextBoxFileURL.Text), "^(https?://)?[a-z]+[a-z0-9]*(\\.[a-z0-9]+)+(:[0-9]+)?(/[a-z0-9-_%&\\?=.]*)*/?$", RegexOptions.IgnoreCase)) {
 					Interaction.MsgBox("URLを入力してください。" + "ローカルファイルを登録したい場合は " + "ドキュメントを保存する場所を「ファイルを指定」にしてください。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetProductionTool());
+					saveSucceeded = false;
 					return;
 				}
 

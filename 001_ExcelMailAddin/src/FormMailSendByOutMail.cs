@@ -511,7 +511,7 @@ namespace ExcelMailAddin
                 CheckBoxAes256Flag = Conversions.ToBoolean(Interaction.IIf(Operators.ConditionalCompareObjectEqual(((Worksheet)workbook.Worksheets["_MailAddinConfig"]).Cells[42, 4].Value, "OFF", false), false, true));
                 CheckBoxRemainDirectoryFlag = Conversions.ToBoolean(Interaction.IIf(Operators.ConditionalCompareObjectEqual(((Worksheet)workbook.Worksheets["_MailAddinConfig"]).Cells[41, 4].Value, "ON", false), true, false));
                 _mailBodySheetName = Conversions.ToString(((Worksheet)workbook.Worksheets["_MailAddinConfig"]).Cells[40, 4].Value);
-                CheckBoxHTMLFormatFlag = Conversions.ToBoolean(Interaction.IIf(Operators.ConditionalCompareObjectEqual(((Worksheet)workbook.Worksheets["_MailAddinConfig"]).Cells[39, 4].Value, "on", false), true, false));
+                CheckBoxHTMLFormatFlag = Conversions.ToBoolean(Interaction.IIf(Operators.ConditionalCompareObjectEqual(((Worksheet)workbook.Worksheets["_MailAddinConfig"]).Cells[39, 4].Value, "on", true), true, false));
                 _IsSaveMSG = Conversions.ToBoolean(Interaction.IIf(Operators.ConditionalCompareObjectEqual(((Worksheet)workbook.Worksheets["_MailAddinConfig"]).Cells[43, 4].Value, "ON", false), true, false));
             }
 
@@ -1039,7 +1039,7 @@ namespace ExcelMailAddin
                 return false;
             }
 
-            if (Operators.ConditionalCompareObjectNotEqual(_sysSheet.Cells[39, 4].Value, "", false) && Conversions.ToBoolean(Operators.AndObject(Operators.CompareObjectNotEqual(_sysSheet.Cells[39, 4].Value, "off", false), Operators.CompareObjectNotEqual(_sysSheet.Cells[39, 4].Value, "on", false))))
+            if (Operators.ConditionalCompareObjectNotEqual(_sysSheet.Cells[39, 4].Value, "", false) && Conversions.ToBoolean(Operators.AndObject(Operators.CompareObjectNotEqual(_sysSheet.Cells[39, 4].Value, "off", true), Operators.CompareObjectNotEqual(_sysSheet.Cells[39, 4].Value, "on", true))))
             {
                 Interaction.MsgBox("「「_mail_info.txt」を保存するか」に設定された値に誤りがあります。ON か OFF を入力してください。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 this.selectWorksheetAndRange(_sysSheet, 39L, 4);

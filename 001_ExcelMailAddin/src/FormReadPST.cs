@@ -728,7 +728,7 @@ namespace ExcelMailAddin
             {
                 Recipient recipient = session.CreateRecipient(mail.SenderEmailAddress);
                 ExchangeUser exchangeUser = recipient.AddressEntry.GetExchangeUser();
-                address = exchangeUser.PrimarySmtpAddress;
+                address = exchangeUser != null ? exchangeUser.PrimarySmtpAddress : mail.SenderEmailAddress;
             }
             else
             {

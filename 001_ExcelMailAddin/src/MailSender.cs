@@ -62,7 +62,7 @@ namespace ExcelMailAddin
 			{
 				if (Operators.ConditionalCompareObjectNotEqual(mailListSheet.Cells[rowCnt, section.MailBodySheetNameColumn].Text, "", false))
 				{
-					if (contentBook.Worksheets[mailListSheet.Cells[rowCnt, section.MailBodySheetNameColumn].Text] != null)
+					if (System.Linq.Enumerable.Any(System.Linq.Enumerable.Cast<Worksheet>(contentBook.Worksheets), sheet => Operators.ConditionalCompareObjectEqual(sheet.Name, mailListSheet.Cells[rowCnt, section.MailBodySheetNameColumn].Text, false)))
 					{
 						currentMailBodySheet = (Worksheet) contentBook.Worksheets[mailListSheet.Cells[rowCnt, section.MailBodySheetNameColumn].Text];
 					}
@@ -309,7 +309,7 @@ namespace ExcelMailAddin
 						cdoConfig.Fields.Update();
 						cdoMessage.Configuration = cdoConfig;
 						ADODB.Fields fields = cdoMessage.Fields;
-						if (Strings.InStr(1, Conversions.ToString(mailListSheet.Cells[rowCnt, section.PriorityColumn].Value), "高", CompareMethod.Binary) > 0)
+						if (section.PriorityColumn != 0 && Strings.InStr(1, Conversions.ToString(mailListSheet.Cells[rowCnt, section.PriorityColumn].Value), "高", CompareMethod.Binary) > 0)
 						{
 							fields["urn:schemas:httpmail:importance"].Value = "2";
 							fields["urn:schemas:httpmail:priority"].Value = 1;
@@ -317,7 +317,7 @@ namespace ExcelMailAddin
 							fields[StringResources.ResourceLookup.GetString(40140)].Value = "2";
 							fields["urn:schemas:httpmail:priority"].Value = "urgent";
 						}
-						else if (Strings.InStr(1, Conversions.ToString(mailListSheet.Cells[rowCnt, section.PriorityColumn].Value), "低", CompareMethod.Binary) != 0)
+						else if (section.PriorityColumn != 0 && Strings.InStr(1, Conversions.ToString(mailListSheet.Cells[rowCnt, section.PriorityColumn].Value), "低", CompareMethod.Binary) != 0)
 						{
 							fields["urn:schemas:httpmail:importance"].Value = "0";
 							fields["urn:schemas:httpmail:priority"].Value = 5;
@@ -359,15 +359,15 @@ namespace ExcelMailAddin
 						cdoMessage.BodyPart.Charset = mail.BodyEncoding.WebName;
 						cdoMessage.From = mail.From.Address;
 						cdoMessage.To = Conversions.ToString(mailListSheet.Cells[rowCnt, section.TOColumn].Text);
-						if (Operators.ConditionalCompareObjectNotEqual(mailListSheet.Cells[rowCnt, section.ReplyToColumn].Text, "", false))
+						if (section.ReplyToOther && section.ReplyToColumn != 0 && Operators.ConditionalCompareObjectNotEqual(mailListSheet.Cells[rowCnt, section.ReplyToColumn].Text, "", false))
 						{
 							cdoMessage.ReplyTo = Conversions.ToString(mailListSheet.Cells[rowCnt, section.ReplyToColumn].Text);
 						}
-						if (Operators.ConditionalCompareObjectNotEqual(mailListSheet.Cells[rowCnt, section.CCColumn].Text, "", false))
+						if (section.CCColumn != 0 && Operators.ConditionalCompareObjectNotEqual(mailListSheet.Cells[rowCnt, section.CCColumn].Text, "", false))
 						{
 							cdoMessage.CC = Conversions.ToString(mailListSheet.Cells[rowCnt, section.CCColumn].Text);
 						}
-						if (Operators.ConditionalCompareObjectNotEqual(mailListSheet.Cells[rowCnt, section.BCCColumn].Text, "", false))
+						if (section.BCCColumn != 0 && Operators.ConditionalCompareObjectNotEqual(mailListSheet.Cells[rowCnt, section.BCCColumn].Text, "", false))
 						{
 							cdoMessage.BCC = Conversions.ToString(mailListSheet.Cells[rowCnt, section.BCCColumn].Text);
 						}
@@ -405,11 +405,11 @@ namespace ExcelMailAddin
 					var OutlookApp = new NetOffice.OutlookApi.Application();
 					NetOffice.OutlookApi.MailItem mItem = (NetOffice.OutlookApi.MailItem)OutlookApp.CreateItem(NetOffice.OutlookApi.Enums.OlItemType.olMailItem);
 
-					if (Strings.InStr(1, Conversions.ToString(mailListSheet.Cells[rowCnt, section.PriorityColumn].Text), "高", CompareMethod.Binary) > 0)
+					if (section.PriorityColumn != 0 && Strings.InStr(1, Conversions.ToString(mailListSheet.Cells[rowCnt, section.PriorityColumn].Text), "高", CompareMethod.Binary) > 0)
 					{
 						mItem.Importance = NetOffice.OutlookApi.Enums.OlImportance.olImportanceHigh;
 					}
-					else if (Strings.InStr(1, Conversions.ToString(mailListSheet.Cells[rowCnt, section.PriorityColumn].Text), "低", CompareMethod.Binary) != 0)
+					else if (section.PriorityColumn != 0 && Strings.InStr(1, Conversions.ToString(mailListSheet.Cells[rowCnt, section.PriorityColumn].Text), "低", CompareMethod.Binary) != 0)
 					{
 						mItem.Importance = NetOffice.OutlookApi.Enums.OlImportance.olImportanceLow;
 					}
@@ -444,11 +444,11 @@ namespace ExcelMailAddin
 							mItem.ReplyRecipients.Add(Conversions.ToString(mailListSheet.Cells[rowCnt, section.ReplyToColumn].Text));
 						}
 					}
-					if (Operators.ConditionalCompareObjectNotEqual(mailListSheet.Cells[rowCnt, section.CCColumn].Text, "", false))
+					if (section.CCColumn != 0 && Operators.ConditionalCompareObjectNotEqual(mailListSheet.Cells[rowCnt, section.CCColumn].Text, "", false))
 					{
 						mItem.CC = Conversions.ToString(mailListSheet.Cells[rowCnt, section.CCColumn].Text);
 					}
-					if (Operators.ConditionalCompareObjectNotEqual(mailListSheet.Cells[rowCnt, section.BCCColumn].Text, "", false))
+					if (section.BCCColumn != 0 && Operators.ConditionalCompareObjectNotEqual(mailListSheet.Cells[rowCnt, section.BCCColumn].Text, "", false))
 					{
 						mItem.BCC = Conversions.ToString(mailListSheet.Cells[rowCnt, section.BCCColumn].Text);
 					}
@@ -749,6 +749,7 @@ namespace ExcelMailAddin
 				var attachError = ex;
 				Interaction.MsgBox(attachError.Message + StringResources.ResourceLookup.GetString(4394) + attachError.StackTrace, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
 				ProjectData.ClearProjectError();
+				throw;
 			}
 			finally
 			{

@@ -91,14 +91,14 @@ namespace ExcelMailAddin
 			r1 = s.Range(s.Cells[cel.Row, cel.Column], s.Cells[cel.Row, lastC]);
 			lastR = s.Rows[s.Rows.Count].Row;
 			if (cel.Row < lastR) {
-				r2 = s.Range(s.Cells[cel.Row, 1], s.Cells[lastR, lastC]);
+				r2 = s.Range(s.Cells[cel.Row + 1, 1], s.Cells[lastR, lastC]);
 			} else {
 				r2 = null;
 			}
 			if (r2 == null) {
 				functionReturnValue = r1;
 			} else {
-				functionReturnValue = Daldetia.ExcelApp.Range(r1, r2);
+				functionReturnValue = Daldetia.ExcelApp.Union(r1, r2);
 			}
 			return functionReturnValue;
 		}
@@ -113,7 +113,7 @@ namespace ExcelMailAddin
 				while (cellEnumerator.MoveNext()) {
 					celDea = cellEnumerator.Current;
 					//Cells 的类型就是 range
-					if (!Information.IsNumeric(celDea)) {
+					if (!Information.IsNumeric(celDea.Value)) {
 						functionReturnValue += 1;
 					}
 				}
@@ -189,7 +189,7 @@ namespace ExcelMailAddin
 
 		public string stripWbName(string addr)
 		{
-			string functionReturnValue = null;
+			string functionReturnValue = addr;
 			string a = null;
 			int i = 0;
 			int j = 0;
@@ -199,8 +199,7 @@ namespace ExcelMailAddin
 				a = Strings.Left(addr, i);
 				j = Strings.InStr(1, a, "[", CompareMethod.Binary);
 				if (j > 0 && i > j) {
-					a = Strings.Right(a, Strings.Len(a) - j + 1);
-					functionReturnValue = a;
+					functionReturnValue = Strings.Left(addr, j - 1) + Strings.Mid(addr, i + 1);
 				}
 			}
 

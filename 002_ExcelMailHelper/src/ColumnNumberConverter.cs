@@ -8,7 +8,7 @@ namespace ExcelMail.Helper
         public static int ConvertToNumber(string column)
         {
             int number = 0;
-            foreach (char c in column.Trim().ToUpper())
+            foreach (char c in (column ?? "").Trim().ToUpper())
             {
                 if (c < 'A' || c > 'Z')
                 {
