@@ -97,6 +97,9 @@ namespace ExcelMailAddin
         static extern IntPtr SHGetFileInfo(
             [MarshalAs(UnmanagedType.VBByRefStr)] ref string pszPath, int dwFileAttributes,
             ref ShellFileInfo psfi, int cbFileInfo, int uFlags);
+
+        [DllImport("user32.dll")]
+        static extern bool DestroyIcon(IntPtr hIcon);
         /// <summary> 
         /// Constructor 
         /// </summary> 
@@ -412,7 +415,9 @@ namespace ExcelMailAddin
                                       0, ref shinfo, Marshal.SizeOf(shinfo),
                                       SHGFI_ICON |
                                       SHGFI_SMALLICON);
-                return Icon.FromHandle(shinfo.IconHandle).ToBitmap();
+                Bitmap bitmap = Icon.FromHandle(shinfo.IconHandle).ToBitmap();
+                DestroyIcon(shinfo.IconHandle);
+                return bitmap;
             }
             catch
             {
@@ -452,7 +457,9 @@ namespace ExcelMailAddin
                                       0, ref shinfo, Marshal.SizeOf(shinfo),
                                       SHGFI_ICON |
                                       SHGFI_SMALLICON);
-                return Icon.FromHandle(shinfo.IconHandle).ToBitmap();
+                Bitmap bitmap = Icon.FromHandle(shinfo.IconHandle).ToBitmap();
+                DestroyIcon(shinfo.IconHandle);
+                return bitmap;
             }
             catch
             {
@@ -997,6 +1004,7 @@ namespace ExcelMailAddin
                     {
                         break;
                     }
+                    account = null;
                 }
             }
             if (account == null)

@@ -87,7 +87,7 @@ namespace ExcelMailAddin
 
                 if (Convert.ToDouble(Daldetia.ExcelApp.Version) <= 11)
                 {
-                    lCount = 65535;
+                    lCount = 65536;
                 }
                 else
                 {
@@ -236,7 +236,7 @@ namespace ExcelMailAddin
             catch (IOException ex)
             { 
                
-               if(ex.Message!=null&&(ex.Message.Contains("because it is being used by another process")|ex.Message.Contains("正由另一进程使用")))
+               if((ex.HResult & 0xFFFF) == 32 || ex.Message!=null&&(ex.Message.Contains("because it is being used by another process")|ex.Message.Contains("正由另一进程使用")))
                {
                    return true;
                }

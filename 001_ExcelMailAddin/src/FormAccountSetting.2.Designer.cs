@@ -88,14 +88,14 @@ namespace ExcelMailAddin
 
         private void BrowseSavePath(object sender, System.EventArgs e)
         {
-            this.GetFolderBrowserDialog().ShowDialog();
-            TextBoxSavePath.Text = this.GetFolderBrowserDialog().SelectedPath;
+            if (this.GetFolderBrowserDialog().ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                TextBoxSavePath.Text = this.GetFolderBrowserDialog().SelectedPath;
         }
 
         private void BrowseListsPath(object sender, System.EventArgs e)
         {
-            this.GetFolderBrowserDialog().ShowDialog();
-            TextBoxListsPath.Text = this.GetFolderBrowserDialog().SelectedPath;
+            if (this.GetFolderBrowserDialog().ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                TextBoxListsPath.Text = this.GetFolderBrowserDialog().SelectedPath;
         }
 
         private void CloseOnEscape(object sender, System.Windows.Forms.KeyEventArgs e)

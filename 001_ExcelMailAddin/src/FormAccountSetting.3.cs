@@ -207,6 +207,7 @@ namespace ExcelMailAddin
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, AppInfo.AccountIcons.GetTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    isAccountListLoaded = false;
                     return;
                 }
 

@@ -248,6 +248,10 @@ namespace ExcelMailAddin
 							Interaction.MsgBox(StringResources.ResourceLookup.GetString(16480), MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
 						}
 					}
+					else
+					{
+						openWorkbook.Activate();
+					}
 				}
 			}
 			catch (Exception ex)

@@ -495,15 +495,12 @@ namespace ExcelMailAddin
 			[System.Diagnostics.DebuggerNonUserCode()]
 			set {
 				EventHandler eventHandler = ButtonAddDocument_Click;
-				EventHandler eventHandler1 = ButtonAddDocument_Click;
 				if (_ButtonAddDocument != null) {
 					_ButtonAddDocument.Click -= eventHandler;
-					_ButtonAddDocument.Click -= eventHandler1;
 				}
 				_ButtonAddDocument = value;
 				if (_ButtonAddDocument != null) {
 					_ButtonAddDocument.Click += eventHandler;
-					_ButtonAddDocument.Click += eventHandler1;
 				}
 			}
 		}

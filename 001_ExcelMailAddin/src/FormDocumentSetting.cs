@@ -308,9 +308,10 @@ namespace ExcelMailAddin
 
 		private void ButtonSelectDocumentFile_Click(object eventSender, EventArgs eventArgs)
 		{
-			GetOpenFileDialogDocument().ShowDialog();
-			GetOpenFileDialogDocument().Multiselect = false;
-			TextBoxFileURL.Text = GetOpenFileDialogDocument().FileName;
+			if (GetOpenFileDialogDocument().ShowDialog() == DialogResult.OK) {
+				GetOpenFileDialogDocument().Multiselect = false;
+				TextBoxFileURL.Text = GetOpenFileDialogDocument().FileName;
+			}
 		}
 
 		private void FormDocumentSetting_KeyDown(object eventSender, KeyEventArgs eventArgs)

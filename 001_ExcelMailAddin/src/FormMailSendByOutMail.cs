@@ -517,6 +517,8 @@ namespace ExcelMailAddin
 
             this._currentWorkbook = _currentWorkbook;
             InitializeComponent();
+            CheckBoxRemainDirectory.Checked = CheckBoxRemainDirectoryFlag;
+            CheckBoxHTMLFormat.Checked = CheckBoxHTMLFormatFlag;
         }
 
         private void FormMailSendByOutMail_Load(object sender, EventArgs e)
@@ -628,7 +630,7 @@ namespace ExcelMailAddin
                     // テンプレートシート名の値が指定されている場合はチェックを行う
                     if (definationSettingSection.MailBodySheetNameColumn != 0)
                     {
-                        if (Operators.CompareString(worksheet.Cells[rowRange.Row, definationSettingSection.MailBodySheetNameColumn].Value.ToString(), "", false) != 0)
+                        if (Operators.CompareString(Conversions.ToString(worksheet.Cells[rowRange.Row, definationSettingSection.MailBodySheetNameColumn].Value), "", false) != 0)
                         {
                             bool exists = false;
                             foreach (object sheet in workbook.Worksheets)
@@ -822,6 +824,7 @@ namespace ExcelMailAddin
                             if (definationSettingSection.StopAtErrorRow)
                             {
                                 ButtonOK.Enabled = true;
+                                mailSender.Dispose();
                                 return false;
                             }
                         }
@@ -988,24 +991,24 @@ namespace ExcelMailAddin
                 this.selectWorksheetAndRange(_sysSheet, 14L, 4);
                 return false;
             }
-            // 「zipのパスワードを列で指定する場合は、ここに指定する」
+            // 「メール本文テンプレートの所在が記載された列」
             if (Operators.ConditionalCompareObjectNotEqual(_sysSheet.Cells[15, 4].Value, "", false) && !Daldetia.IsValidColumn(Conversions.ToString(_sysSheet.Cells[15, 4].Value)))
             {
-                Interaction.MsgBox("「zipの解凍パスワードを列で指定する場合は、ここに指定する」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[15, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
+                Interaction.MsgBox("「メール本文テンプレートの所在が記載された列」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[15, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 this.selectWorksheetAndRange(_sysSheet, 15L, 4);
                 return false;
             }
-            // 「メール送信結果を記載する列」
+            // 「優先順位」
             if (!Daldetia.IsValidColumn(Conversions.ToString(_sysSheet.Cells[16, 4].Value)))
             {
-                Interaction.MsgBox("「メール送信結果を記載する列」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[16, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
+                Interaction.MsgBox("「優先順位」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[16, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 this.selectWorksheetAndRange(_sysSheet, 16L, 4);
                 return false;
             }
-            // 「優先順位」
+            // 「メール送信結果を記載する列」
             if (!Daldetia.IsValidColumn(Conversions.ToString(_sysSheet.Cells[17, 4].Value)))
             {
-                Interaction.MsgBox("「優先順位」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[17, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
+                Interaction.MsgBox("「メール送信結果を記載する列」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[17, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 this.selectWorksheetAndRange(_sysSheet, 17L, 4);
                 return false;
             }
@@ -1016,10 +1019,10 @@ namespace ExcelMailAddin
                 this.selectWorksheetAndRange(_sysSheet, 18L, 4);
                 return false;
             }
-            // 「HYBRID」
+            // 「エラー発生理由を指定する列」
             if (!Daldetia.IsValidColumn(Conversions.ToString(_sysSheet.Cells[21, 4].Value)))
             {
-                Interaction.MsgBox("「HYBRID」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[21, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
+                Interaction.MsgBox("「エラー発生理由を指定する列」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[21, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 this.selectWorksheetAndRange(_sysSheet, 21L, 4);
                 return false;
             }
@@ -1086,7 +1089,7 @@ namespace ExcelMailAddin
                 return false;
             }
             // チェック 本文シート
-            if (!(definationSettingSection.MailBodySheetNameColumn == 0) && Operators.CompareString(worksheet.Cells[row, definationSettingSection.MailBodySheetNameColumn].Value.ToString(), "", false) != 0)
+            if (!(definationSettingSection.MailBodySheetNameColumn == 0) && Operators.CompareString(Conversions.ToString(worksheet.Cells[row, definationSettingSection.MailBodySheetNameColumn].Value), "", false) != 0)
             {
                 object bodySheet = NewLateBinding.LateGet(worksheet.Parent, null, "Worksheets", new object[] { worksheet.Cells[row, definationSettingSection.MailBodySheetNameColumn].Value }, null, null, null);
                 if (bodySheet is null)

@@ -872,9 +872,8 @@ namespace ExcelMailAddin
         {
             try
             {
-                using (new Process())
+                using (Process.Start("https://help.example/pst-import"))
                 {
-                    Process.Start("https://help.example/pst-import");
                 }
             }
             catch (Exception ex)

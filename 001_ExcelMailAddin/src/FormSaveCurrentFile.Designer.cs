@@ -680,9 +680,15 @@ namespace ExcelMailAddin
                         if (Microsoft.VisualBasic.Interaction.MsgBox("این فایل در قالب لیست آدرس دهی نیست. آیا برگه های آن به قالب استاندارد منتقل شود؟", Microsoft.VisualBasic.MsgBoxStyle.Question | Microsoft.VisualBasic.MsgBoxStyle.YesNo, AppInfo.AccountIcons.GetTitle()) == Microsoft.VisualBasic.MsgBoxResult.Yes)
                         {
                             NetOffice.ExcelApi.Workbook template = Daldetia.ExcelApp.Workbooks.Open(Path.Combine(Path.Combine(Daldetia.DllFolder, "Templates"), "AddressListTemplate.xlsx"));
-                            activeWorkbook.Worksheets.Copy(template.Sheets[1]);
-                            template.SaveAs(Path.Combine(addresslistFolderLink.Text, activeWorkbook.Name));
-                            template.Close();
+                            try
+                            {
+                                activeWorkbook.Worksheets.Copy(template.Sheets[1]);
+                                template.SaveAs(Path.Combine(addresslistFolderLink.Text, activeWorkbook.Name));
+                            }
+                            finally
+                            {
+                                template.Close(false);
+                            }
                         }
                         else
                         {

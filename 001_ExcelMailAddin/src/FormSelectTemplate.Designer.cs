@@ -576,7 +576,16 @@ namespace ExcelMailAddin
 			[DebuggerNonUserCode()]
 			set
 			{
+				KeyEventHandler value2 = txtTemplateBody_KeyDown;
+				if (_txtTemplateBody != null)
+				{
+					_txtTemplateBody.KeyDown -= value2;
+				}
 				_txtTemplateBody = value;
+				if (_txtTemplateBody != null)
+				{
+					_txtTemplateBody.KeyDown += value2;
+				}
 			}
 		}
 
@@ -816,17 +825,14 @@ namespace ExcelMailAddin
 			set
 			{
 				KeyEventHandler value2 = txtMailDetails_KeyDown;
-				KeyEventHandler value3 = txtTemplateBody_KeyDown;
 				if (_txtMailDetails != null)
 				{
 					_txtMailDetails.KeyDown -= value2;
-					_txtMailDetails.KeyDown -= value3;
 				}
 				_txtMailDetails = value;
 				if (_txtMailDetails != null)
 				{
 					_txtMailDetails.KeyDown += value2;
-					_txtMailDetails.KeyDown += value3;
 				}
 			}
 		}

@@ -190,7 +190,7 @@ namespace ExcelMailAddin
 						string strCompressFileName;
 						if (section.CompressFileNameColumn == 0)
 						{
-							strCompressFileName = Strings.Format(DateTime.Now, "yyMMdd") + string.Format(Conversions.ToString(rowCnt), "0000") + ".zip";
+							strCompressFileName = Strings.Format(DateTime.Now, "yyMMdd") + Strings.Format(rowCnt, "0000") + ".zip";
 						}
 						else
 						{
@@ -209,15 +209,15 @@ namespace ExcelMailAddin
 								}
 								else
 								{
-									strCompressFileName = Strings.Format(DateTime.Now, "yyMMdd") + string.Format(Conversions.ToString(rowCnt), "0000") + ".zip";
+									strCompressFileName = Strings.Format(DateTime.Now, "yyMMdd") + Strings.Format(rowCnt, "0000") + ".zip";
 								}
 							}
 							else
 							{
-								strCompressFileName = Strings.Format(DateTime.Now, "yyMMdd") + string.Format(Conversions.ToString(rowCnt), "0000") + ".zip";
+								strCompressFileName = Strings.Format(DateTime.Now, "yyMMdd") + Strings.Format(rowCnt, "0000") + ".zip";
 							}
 						}
-						string strSendFolderName = Path.Combine(accountSetting.SavePath, Strings.Format(DateTime.Now, "yyMMdd") + string.Format(Conversions.ToString(rowCnt), "0000"));
+						string strSendFolderName = Path.Combine(accountSetting.SavePath, Strings.Format(DateTime.Now, "yyMMdd") + Strings.Format(rowCnt, "0000"));
 
 						if (!Directory.Exists(strSendFolderName))
 						{
@@ -264,6 +264,7 @@ namespace ExcelMailAddin
 							}
 						}
 						zip.Save(zFn);
+						zip.Dispose();
 						Thread.Sleep(500);
 						mail.Attachments.Add(new Attachment(zFn));
 						attachmentFiles.Add(zFn);
@@ -385,7 +386,7 @@ namespace ExcelMailAddin
 					}
 					if (accountSetting.SaveSentMail)
 					{
-						SavePosting(mail, Path.Combine(accountSetting.SavePath, Strings.Format(DateAndTime.Now, "yyMMddHHmmss") + string.Format(Conversions.ToString(rowCnt), "0000") + ".eml"), section.Encoding);
+						SavePosting(mail, Path.Combine(accountSetting.SavePath, Strings.Format(DateAndTime.Now, "yyMMddHHmmss") + Strings.Format(rowCnt, "0000") + ".eml"), section.Encoding);
 					}
 					if (accountSetting.SaveLog)
 					{
@@ -476,12 +477,12 @@ namespace ExcelMailAddin
 						{
 							Directory.CreateDirectory(eml_path);
 						}
-						objTMstr = Path.Combine(eml_path, Strings.Format(DateAndTime.Now, "yyMMdd") + string.Format(Conversions.ToString(rowCnt), "0000") + ".eml");
+						objTMstr = Path.Combine(eml_path, Strings.Format(DateAndTime.Now, "yyMMdd") + Strings.Format(rowCnt, "0000") + ".eml");
 					}
 					else
 					{
 						accountSetting.SavePath = accountSetting.SavePath.Replace("%Document%", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
-						objTMstr = Path.Combine(accountSetting.SavePath, Strings.Format(DateAndTime.Now, "yyMMdd") + string.Format(Conversions.ToString(rowCnt), "0000") + ".eml");
+						objTMstr = Path.Combine(accountSetting.SavePath, Strings.Format(DateAndTime.Now, "yyMMdd") + Strings.Format(rowCnt, "0000") + ".eml");
 					}
 					if (IsEditMode)
 					{
@@ -582,7 +583,7 @@ namespace ExcelMailAddin
 					if (Operators.CompareString(vtItem.Trim(), "", false) != 0)
 					{
 						rCnt = rCnt + 1;
-						string tFolderPath = Path.Combine(gFolderPath, string.Format(Conversions.ToString(checked(rCnt + new Random(100).Next(1, 100))), "0000"));
+						string tFolderPath = Path.Combine(gFolderPath, Strings.Format(checked(rCnt + new Random(100).Next(1, 100)), "0000"));
 						if (!Directory.Exists(tFolderPath))
 						{
 							Directory.CreateDirectory(tFolderPath);
@@ -817,6 +818,7 @@ namespace ExcelMailAddin
 					}
 					ProjectData.ClearProjectError();
 				}
+				mailWriter.GetType().GetMethod("Close", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mailWriter, null);
 				if (Operators.CompareString(Datas, "", false) != 0)
 				{
 					File.WriteAllText(SaveFile, Encoding.GetEncoding(Datas).GetString(Stream.ToArray()), Encoding.GetEncoding(Datas));

@@ -126,7 +126,7 @@ namespace ExcelMailAddin
 			TemplateSettingSection.objectCharProperty = new ConfigurationProperty(ResourceLookup.GetString(0x2282), typeof(string), ResourceLookup.GetString(0x1EA2), ConfigurationPropertyOptions.IsRequired);
 			TemplateSettingSection.changeLinesNumberProperty = new ConfigurationProperty(ResourceLookup.GetString(0x229A), typeof(int), 1, ConfigurationPropertyOptions.IsRequired);
 			TemplateSettingSection.templateNameProperty = new ConfigurationProperty(ResourceLookup.GetString(0x22C0), typeof(string), ResourceLookup.GetString(0x22C0), ConfigurationPropertyOptions.IsRequired);
-			TemplateSettingSection.isDefaultDefinationProperty = new ConfigurationProperty(ResourceLookup.GetString(0x22DC), typeof(string), ResourceLookup.GetString(0x22DC), ConfigurationPropertyOptions.IsRequired);
+			TemplateSettingSection.isDefaultDefinationProperty = new ConfigurationProperty(ResourceLookup.GetString(0x22DC), typeof(bool), false, ConfigurationPropertyOptions.IsRequired);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -177,7 +177,7 @@ namespace ExcelMailAddin
 
 			tmpvarb = rng.Worksheet.Rows.Count;
 			tempvara = rng.Rows[rng.Rows.Count].Row;
-			if (tempvara < tmpvarb) {
+			if (tempvara <= tmpvarb) {
 				if (tempvara + 1 > tmpvarb) {
 					rng = rng.Resize[rng.Rows.Count - 1, rng.Columns.Count];
 				}
