@@ -1,819 +1,572 @@
-using Microsoft.VisualBasic;
+#pragma warning disable
 using System;
-using System.Diagnostics;
 using System.Runtime.CompilerServices;
-using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+
 namespace ExcelMailAddin
 {
-    public partial class FormAccountSetting : Form
+    
+    public partial class FormAccountSetting : System.Windows.Forms.Form
     {
+        #region " Windows フォーム デザイナで生成されたコードです "
 
-        internal virtual Button ButtonAddAccount
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public FormAccountSetting() : base()
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return buttonAddAccount;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                EventHandler eventHandler = new EventHandler(ValidateAndAddAccount);
-                if ((buttonAddAccount != null))
-                {
-                    buttonAddAccount.Click -= eventHandler;
-                }
-                buttonAddAccount = value;
-                if ((buttonAddAccount != null))
-                {
-                    buttonAddAccount.Click += eventHandler;
-                }
-            }
-        }
+            KeyDown += new System.Windows.Forms.KeyEventHandler(CloseOnEscape);
+            isAccountListLoaded = true;
+            isAccountListChanged = false;
+            isDirty = false;
+            accountSectionGroup = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
+            // この呼び出しは、Windows フォーム デザイナで必要です。
+            InitializeComponent();
 
-        internal virtual Button ButtonDeleteAccount
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
+            // InitializeComponent() 呼び出しの必ず後に初期化を追加してください。
+            try
             {
-                return buttonDeleteAccount;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                EventHandler eventHandler = new EventHandler(DeleteAccount);
-                if ((buttonDeleteAccount != null))
+                if (accountSectionGroup == null)
                 {
-                    buttonDeleteAccount.Click -= eventHandler;
+                    accountSectionGroup = new AccountSettingSectionGroup();
+                    Daldetia.Config.SectionGroups.Add(StringResources.ResourceLookup.lnfZkZe0Ch(2338), accountSectionGroup);
+                    accountSectionGroup.ForceDeclaration();
+                    Daldetia.Config.Save(System.Configuration.ConfigurationSaveMode.Full);
+                    var FilePath = new System.Configuration.ExeConfigurationFileMap();
+                    FilePath.ExeConfigFilename = Daldetia.Config.FilePath;
+                    Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
+                    Daldetia.Config = System.Configuration.ConfigurationManager.OpenMappedExeConfiguration(FilePath, System.Configuration.ConfigurationUserLevel.None);
+                    accountSectionGroup = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
+                    ButtonSetDefault.Enabled = false;
+                    ButtonDeleteAccount.Enabled = false;
+                    SplitContainerSettings.Panel2.Visible = false;
                 }
-                buttonDeleteAccount = value;
-                if ((buttonDeleteAccount != null))
+                else if (accountSectionGroup.Sections.Count == 0)
                 {
-                    buttonDeleteAccount.Click += eventHandler;
+                    ButtonSetDefault.Enabled = false;
+                    ButtonDeleteAccount.Enabled = false;
+                    SplitContainerSettings.Panel2.Visible = false;
                 }
-            }
-        }
-
-        internal virtual Button ButtonSetDefault
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return buttonSetDefault;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                EventHandler eventHandler = new EventHandler(SetDefaultAccount);
-                if ((buttonSetDefault != null))
+                bool hasDefaultAccount = false;
+                AccountSettingSection selectedAccount = null;
+                foreach (System.Configuration.ConfigurationSection item in accountSectionGroup.Sections)
                 {
-                    buttonSetDefault.Click -= eventHandler;
+                    currentAccount = item as AccountSettingSection;
+                    if (currentAccount != null)
+                    {
+                        NewLateBinding.LateCall(ListViewAccounts.Items.Add(currentAccount.SectionInformation.Name).SubItems, null, StringResources.ResourceLookup.lnfZkZe0Ch(21596), new object[] { Microsoft.VisualBasic.Interaction.IIf(currentAccount.IsDefaultAccount, StringResources.ResourceLookup.lnfZkZe0Ch(21606), "") }, null, null, null, true);
+                        if (currentAccount.IsDefaultAccount)
+                        {
+                            LoadAccountSettings(currentAccount);
+                            TextBoxListViewIndex.Text = Conversions.ToString(checked(ListViewAccounts.Items.Count - 1));
+                            ListViewAccounts.Items[Conversions.ToInteger(TextBoxListViewIndex.Text)].Selected = true;
+                            hasDefaultAccount = true;
+                            selectedAccount = currentAccount;
+                        }
+                    }
                 }
-                buttonSetDefault = value;
-                if ((buttonSetDefault != null))
+                if (hasDefaultAccount == false)
                 {
-                    buttonSetDefault.Click += eventHandler;
+                    LoadAccountSettings(currentAccount);
+                    if (ListViewAccounts.Items.Count > 0)
+                    {
+                        TextBoxListViewIndex.Text = Conversions.ToString(checked(ListViewAccounts.Items.Count - 1));
+                        ListViewAccounts.Items[Conversions.ToInteger(TextBoxListViewIndex.Text)].Selected = true;
+                        selectedAccount = currentAccount;
+                    }
+                }
+                currentAccount = selectedAccount;
+                if (Daldetia.Config != null)
+                {
+                    TextBoxConfigPath.Text = Daldetia.Config.FilePath;
                 }
             }
-        }
-
-        internal virtual SplitContainer SplitContainerSettings
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
+            catch (System.Configuration.ConfigurationErrorsException exception)
             {
-                return splitContainerSettings;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                splitContainerSettings = value;
+                ProjectData.SetProjectError(exception);
+                System.Configuration.ConfigurationErrorsException ex = exception;
+                Microsoft.VisualBasic.Interaction.MsgBox(StringResources.ResourceLookup.lnfZkZe0Ch(10332) + ex.Message, Microsoft.VisualBasic.MsgBoxStyle.Critical, AppInfo.AccountIcons.BhSmFB5wcK());
+                ProjectData.ClearProjectError();
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        [SpecialName]
-        [DebuggerNonUserCode]
-        internal virtual ToolTip GetToolTip()
-        {
-            return this.toolTipHelp;
-        }
+        #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-        [SpecialName]
-        [DebuggerNonUserCode]
-        internal virtual void SetToolTip2(ToolTip WithEventsValue)
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void ValidateAndAddAccount(object sender, System.EventArgs e)
         {
-            this.toolTipHelp = WithEventsValue;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        [SpecialName]
-        [DebuggerNonUserCode]
-        internal virtual FolderBrowserDialog GetFolderBrowserDialog()
-        {
-            return folderBrowserDialogPath;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-        [SpecialName]
-        [DebuggerNonUserCode]
-        internal virtual void SetFolderBrowserDialog(FolderBrowserDialog WithEventsValue)
-        {
-            this.folderBrowserDialogPath = WithEventsValue;
-        }
-
-        internal virtual TextBox TextBoxListViewIndex
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
+            foreach (System.Windows.Forms.ListViewItem item in ListViewAccounts.Items)
             {
-                return textBoxListViewIndex;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                textBoxListViewIndex = value;
-            }
-        }
-
-        internal virtual TableLayoutPanel TableLayoutPanel8
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return tableLayoutPanel8;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                tableLayoutPanel8 = value;
-            }
-        }
-
-        internal virtual TableLayoutPanel TableLayoutPanel7
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return tableLayoutPanel7;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                tableLayoutPanel7 = value;
-            }
-        }
-
-        internal virtual FlowLayoutPanel FlowLayoutPanel11
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return flowLayoutPanel11;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                flowLayoutPanel11 = value;
-            }
-        }
-
-        internal virtual Label Label15
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return label15;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                label15 = value;
-            }
-        }
-
-        internal virtual FlowLayoutPanel FlowLayoutPanel12
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return flowLayoutPanel12;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                flowLayoutPanel12 = value;
-            }
-        }
-
-        internal virtual Label LabelSectionName
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return labelSectionName;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                labelSectionName = value;
-            }
-        }
-
-        internal virtual TextBox TextBoxSectionName
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return textBoxSectionName;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                textBoxSectionName = value;
-            }
-        }
-
-        internal virtual FlowLayoutPanel FlowLayoutPanel13
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return flowLayoutPanel13;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                flowLayoutPanel13 = value;
-            }
-        }
-
-        internal virtual TextBox TextBoxConfigPath
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return textBoxConfigPath;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                textBoxConfigPath = value;
-            }
-        }
-
-        internal virtual Button ButtonOK
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return buttonOK;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                EventHandler eventHandler = new EventHandler(SaveAccount);
-                if ((buttonOK != null))
+                if (Operators.CompareString(item.Text, StringResources.ResourceLookup.lnfZkZe0Ch(21614), false) == 0)
                 {
-                    buttonOK.Click -= eventHandler;
+                    return;
                 }
-                buttonOK = value;
-                if ((buttonOK != null))
+            }
+            try
+            {
+                if (ListViewAccounts.Items.Count > 2)
                 {
-                    buttonOK.Click += eventHandler;
+                    var statKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(configSectionName + sectionGroupName, true);
+                    string text = Conversions.ToString(statKey.GetValue(StringResources.ResourceLookup.lnfZkZe0Ch(21622), ""));
+                    statKey.Close();
+                    if (Information.IsNothing(text) || "".Equals(text.Trim()))
+                    {
+                        if (Interaction.MsgBox(StringResources.ResourceLookup.lnfZkZe0Ch(21638), Microsoft.VisualBasic.MsgBoxStyle.YesNo | Microsoft.VisualBasic.MsgBoxStyle.Information, AppInfo.AccountIcons.BhSmFB5wcK()) == Microsoft.VisualBasic.MsgBoxResult.Yes)
+                        {
+                            var machineCodeGenerator = new LicenseValidation.MachineCodeGenerator();
+                            var discFullInfoProcess = new System.Diagnostics.Process();
+                            discFullInfoProcess.StartInfo.FileName = Daldetia.GetDefaultBrowser();
+                            discFullInfoProcess.StartInfo.Arguments = StringResources.ResourceLookup.lnfZkZe0Ch(21796) + Conversions.ToString(machineCodeGenerator.ComputeMachineCode());
+                            discFullInfoProcess.Start();
+                            discFullInfoProcess.Close();
+                            discFullInfoProcess.Dispose();
+                            return;
+                        }
+                        if (Operators.CompareString(Daldetia.EnterpriseId, StringResources.ResourceLookup.lnfZkZe0Ch(4030), false) != 0)
+                        {
+                            var registerEnterpriseForm = new FormRegisterEnterprise();
+                            registerEnterpriseForm.Show();
+                            return;
+                        }
+                        var registerForm = new FormRegister();
+                        registerForm.Show();
+                        return;
+                    }
+                    if (Conversions.ToBoolean(Operators.NotObject(Daldetia.IsLicenseValid(text))))
+                    {
+                        statKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(configSectionName + sectionGroupName, true);
+                        statKey.SetValue(StringResources.ResourceLookup.lnfZkZe0Ch(21622), "");
+                        statKey.Close();
+                        Interaction.MsgBox(StringResources.ResourceLookup.lnfZkZe0Ch(21884), Microsoft.VisualBasic.MsgBoxStyle.Critical, AppInfo.AccountIcons.BhSmFB5wcK());
+                        if (Operators.CompareString(Daldetia.EnterpriseId, StringResources.ResourceLookup.lnfZkZe0Ch(4030), false) != 0)
+                        {
+                            var invalidEnterpriseForm = new FormRegisterEnterprise();
+                            invalidEnterpriseForm.Show();
+                            return;
+                        }
+                        else
+                        {
+                            var invalidRegisterForm = new FormRegister();
+                            invalidRegisterForm.Show();
+                            return;
+                        }
+                    }
+                }
+                isAccountListChanged = true;
+                if (IsAccountUnchanged(currentAccount) && Microsoft.VisualBasic.Interaction.MsgBox(StringResources.ResourceLookup.lnfZkZe0Ch(21918), Microsoft.VisualBasic.MsgBoxStyle.YesNo, AppInfo.AccountIcons.BhSmFB5wcK()) == Microsoft.VisualBasic.MsgBoxResult.Yes)
+                {
+                    SaveAccount(RuntimeHelpers.GetObjectValue(sender), e);
+                    if (!isAccountListLoaded)
+                    {
+                        ListViewAccounts.Items[Conversions.ToInteger(TextBoxListViewIndex.Text)].Selected = true;
+                        return;
+                    }
+                }
+                SplitContainerSettings.Panel2.Visible = true;
+                LoadAccountSettings(new AccountSettingSection());
+                ListViewAccounts.Items.Add(StringResources.ResourceLookup.lnfZkZe0Ch(21614)).SubItems.Add("");
+                ListViewAccounts.Items[checked(ListViewAccounts.Items.Count - 1)].Selected = true;
+                ListViewAccounts.Select();
+                TextBoxListViewIndex.Text = Conversions.ToString(ListViewAccounts.SelectedItems[0].Index);
+            }
+            catch (System.Configuration.ConfigurationErrorsException exception)
+            {
+                ProjectData.SetProjectError(exception);
+                System.Configuration.ConfigurationErrorsException ex = exception;
+                Microsoft.VisualBasic.Interaction.MsgBox(StringResources.ResourceLookup.lnfZkZe0Ch(10332) + ex.Message, Microsoft.VisualBasic.MsgBoxStyle.Critical, AppInfo.AccountIcons.BhSmFB5wcK());
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        internal virtual System.Windows.Forms.Label LabelSendWaitingTime
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            get
+            {
+                return labelSendWaitingTime;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            set
+            {
+                labelSendWaitingTime = value;
+            }
+        }
+        internal virtual System.Windows.Forms.Label Label16
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            get
+            {
+                return label16;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            set
+            {
+                label16 = value;
+            }
+        }
+        internal virtual System.Windows.Forms.TableLayoutPanel TableLayoutPanel6
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            get
+            {
+                return tableLayoutPanel6;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            set
+            {
+                tableLayoutPanel6 = value;
+            }
+        }
+        internal virtual System.Windows.Forms.FlowLayoutPanel FlowLayoutPanel9
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            get
+            {
+                return flowLayoutPanel9;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            set
+            {
+                flowLayoutPanel9 = value;
+            }
+        }
+        internal virtual System.Windows.Forms.Label Label3
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            get
+            {
+                return label3;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            set
+            {
+                label3 = value;
+            }
+        }
+        internal virtual System.Windows.Forms.FlowLayoutPanel FlowLayoutPanel10
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            get
+            {
+                return flowLayoutPanel10;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            set
+            {
+                flowLayoutPanel10 = value;
+            }
+        }
+        internal virtual System.Windows.Forms.Button ButtonSelectShareFolder
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            get
+            {
+                return buttonSelectShareFolder;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            set
+            {
+                EventHandler handler = new EventHandler(BrowseListsPath);
+                if (buttonSelectShareFolder != null)
+                {
+                    buttonSelectShareFolder.Click -= handler;
+                }
+                buttonSelectShareFolder = value;
+                if (buttonSelectShareFolder != null)
+                {
+                    buttonSelectShareFolder.Click += handler;
                 }
             }
         }
-
-        internal virtual Button ButtonCancel
+        internal virtual System.Windows.Forms.TextBox TextBoxListsPath
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
             get
             {
-                return buttonCancel;
+                return textBoxListsPath;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
             set
             {
-                EventHandler eventHandler = new EventHandler(CancelAndClose);
-                if ((buttonCancel != null))
+                textBoxListsPath = value;
+            }
+        }
+        internal virtual System.Windows.Forms.TableLayoutPanel TableLayoutPanel9
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            get
+            {
+                return tableLayoutPanel9;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            set
+            {
+                tableLayoutPanel9 = value;
+            }
+        }
+        internal virtual System.Windows.Forms.ListView ListViewAccounts
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            get
+            {
+                return listViewAccounts;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            set
+            {
+                EventHandler handler = new EventHandler(LoadSelectedAccount);
+                if (listViewAccounts != null)
                 {
-                    buttonCancel.Click -= eventHandler;
+                    listViewAccounts.Click -= handler;
                 }
-                buttonCancel = value;
-                if ((buttonCancel != null))
+                listViewAccounts = value;
+                if (listViewAccounts != null)
                 {
-                    buttonCancel.Click += eventHandler;
-                }
-            }
-        }
-
-        internal virtual TableLayoutPanel TableLayoutPanel4
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return tableLayoutPanel4;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                tableLayoutPanel4 = value;
-            }
-        }
-
-        internal virtual FlowLayoutPanel FlowLayoutPanel1
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return flowLayoutPanel1;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                flowLayoutPanel1 = value;
-            }
-        }
-
-        internal virtual Label Label4
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return label4;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                label4 = value;
-            }
-        }
-
-        internal virtual CheckBox CheckBoxEnableSsl
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return checkBoxEnableSsl;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                checkBoxEnableSsl = value;
-            }
-        }
-
-        internal virtual FlowLayoutPanel FlowLayoutPanel2
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return flowLayoutPanel2;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                flowLayoutPanel2 = value;
-            }
-        }
-
-        internal virtual Label LabelSMTPServer
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return labelSmtpServer;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                labelSmtpServer = value;
-            }
-        }
-
-        internal virtual ComboBox ComboBoxHost
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return comboBoxHost;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                comboBoxHost = value;
-            }
-        }
-
-        internal virtual Label Label6
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return label6;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                label6 = value;
-            }
-        }
-
-        internal virtual TextBox TextBoxPort
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return textBoxPort;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                textBoxPort = value;
-            }
-        }
-
-        internal virtual FlowLayoutPanel FlowLayoutPanel3
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return flowLayoutPanel3;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                flowLayoutPanel3 = value;
-            }
-        }
-
-        internal virtual Label LabelServerTimeoutCaption
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return labelServerTimeoutCaption;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                labelServerTimeoutCaption = value;
-            }
-        }
-
-        internal virtual TrackBar TrackBarTimeout
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return trackBarTimeout;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                EventHandler eventHandler = new EventHandler(UpdateTimeoutLabel);
-                if ((trackBarTimeout != null))
-                {
-                    trackBarTimeout.Scroll -= eventHandler;
-                }
-                trackBarTimeout = value;
-                if ((trackBarTimeout != null))
-                {
-                    trackBarTimeout.Scroll += eventHandler;
+                    listViewAccounts.Click += handler;
                 }
             }
         }
 
-        internal virtual Label LabelTimeout
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Diagnostics.DebuggerNonUserCode]
+        internal virtual System.Windows.Forms.ColumnHeader GetColumnName()
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return labelTimeout;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                labelTimeout = value;
-            }
+            return columnHeaderName;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        [System.Diagnostics.DebuggerNonUserCode]
+        internal virtual void SetColumnName(System.Windows.Forms.ColumnHeader WithEventsValue)
+        {
+            columnHeaderName = WithEventsValue;
         }
 
-        internal virtual Label Label11
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Diagnostics.DebuggerNonUserCode]
+        internal virtual System.Windows.Forms.ColumnHeader GetColumnType()
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
+            return columnHeaderType;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        [System.Diagnostics.DebuggerNonUserCode]
+        internal virtual void SetColumnType(System.Windows.Forms.ColumnHeader WithEventsValue)
+        {
+            columnHeaderType = WithEventsValue;
+        }
+        internal virtual System.Windows.Forms.FlowLayoutPanel FlowLayoutPanel14
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
             get
             {
-                return label11;
+                return flowLayoutPanel14;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
             set
             {
-                label11 = value;
+                flowLayoutPanel14 = value;
             }
         }
-
-        internal virtual Label LabelRetryTimes
+        internal virtual System.Windows.Forms.TableLayoutPanel TableLayoutPanel1
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
             get
             {
-                return labelRetryTimes;
+                return tableLayoutPanel1;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
             set
             {
-                labelRetryTimes = value;
+                tableLayoutPanel1 = value;
             }
         }
-
-        internal virtual TextBox TextBoxRetryTimes
+        internal virtual System.Windows.Forms.TextBox TextBoxPassword
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
             get
             {
-                return textBoxRetryTimes;
+                return textBoxPassword;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
             set
             {
-                textBoxRetryTimes = value;
+                textBoxPassword = value;
             }
         }
-
-        internal virtual TableLayoutPanel TableLayoutPanel5
+        internal virtual System.Windows.Forms.TextBox TextBoxAccountName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
             get
             {
-                return tableLayoutPanel5;
+                return textBoxAccountName;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
             set
             {
-                tableLayoutPanel5 = value;
+                textBoxAccountName = value;
             }
         }
-
-        internal virtual FlowLayoutPanel FlowLayoutPanel5
+        internal virtual System.Windows.Forms.Label LabelAccountName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
             get
             {
-                return flowLayoutPanel5;
+                return labelAccountName;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
             set
             {
-                flowLayoutPanel5 = value;
+                labelAccountName = value;
             }
         }
-
-        internal virtual Label Label12
+        internal virtual System.Windows.Forms.Label LabelPassword
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
             get
             {
-                return label12;
+                return labelPassword;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
             set
             {
-                label12 = value;
+                labelPassword = value;
             }
         }
-
-        internal virtual FlowLayoutPanel FlowLayoutPanel6
+        internal virtual System.Windows.Forms.TextBox TextBoxMailAddress
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
             get
             {
-                return flowLayoutPanel6;
+                return textBoxMailAddress;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
             set
             {
-                flowLayoutPanel6 = value;
-            }
-        }
-
-        internal virtual CheckBox CheckBoxSaveSentMail
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return checkBoxSaveSentMail;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                checkBoxSaveSentMail = value;
-            }
-        }
-
-        internal virtual CheckBox CheckBoxSaveLog
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return checkBoxSaveLog;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                checkBoxSaveLog = value;
-            }
-        }
-
-        internal virtual FlowLayoutPanel FlowLayoutPanel7
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return flowLayoutPanel7;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                flowLayoutPanel7 = value;
-            }
-        }
-
-        internal virtual Button ButtonSelectFolder
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return buttonSelectFolder;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                EventHandler eventHandler = new EventHandler(BrowseSavePath);
-                if ((buttonSelectFolder != null))
+                EventHandler handler = new EventHandler(LoadServerDefaults);
+                if (textBoxMailAddress != null)
                 {
-                    buttonSelectFolder.Click -= eventHandler;
+                    textBoxMailAddress.LostFocus -= handler;
                 }
-                buttonSelectFolder = value;
-                if ((buttonSelectFolder != null))
+                textBoxMailAddress = value;
+                if (textBoxMailAddress != null)
                 {
-                    buttonSelectFolder.Click += eventHandler;
+                    textBoxMailAddress.LostFocus += handler;
                 }
             }
         }
-
-        internal virtual TextBox TextBoxSavePath
+        internal virtual System.Windows.Forms.Label LabelMailAddress
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
             get
             {
-                return textBoxSavePath;
+                return labelMailAddress;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
             set
             {
-                textBoxSavePath = value;
+                labelMailAddress = value;
+            }
+        }
+        internal virtual System.Windows.Forms.Label Label1
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            get
+            {
+                return label1;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            set
+            {
+                label1 = value;
+            }
+        }
+        internal virtual System.Windows.Forms.TextBox TextBoxUserName
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            get
+            {
+                return textBoxUserName;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            set
+            {
+                textBoxUserName = value;
+            }
+        }
+        internal virtual System.Windows.Forms.Label LabelUserName
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            get
+            {
+                return labelUserName;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            set
+            {
+                labelUserName = value;
+            }
+        }
+        internal virtual System.Windows.Forms.Label Label8
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            get
+            {
+                return label8;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            [System.Diagnostics.DebuggerNonUserCode()]
+            set
+            {
+                label8 = value;
             }
         }
 
-        internal virtual FlowLayoutPanel FlowLayoutPanel8
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static FormAccountSetting()
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return flowLayoutPanel8;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                flowLayoutPanel8 = value;
-            }
+            configSectionName = StringResources.ResourceLookup.lnfZkZe0Ch(30);
+            sectionGroupName = StringResources.ResourceLookup.lnfZkZe0Ch(122);
         }
 
-        internal virtual Label LabelSendWaitingTimeCaption
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return labelSendWaitingTimeCaption;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                labelSendWaitingTimeCaption = value;
-            }
-        }
-
-        internal virtual TrackBar TrackBarSendWaitingTime
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            [DebuggerNonUserCode]
-            get
-            {
-                return trackBarSendWaitingTime;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
-            [DebuggerNonUserCode]
-            set
-            {
-                EventHandler eventHandler = new EventHandler(UpdateSendWaitingTimeLabel);
-                if ((trackBarSendWaitingTime != null))
-                {
-                    trackBarSendWaitingTime.Scroll -= eventHandler;
-                }
-                trackBarSendWaitingTime = value;
-                if ((trackBarSendWaitingTime != null))
-                {
-                    trackBarSendWaitingTime.Scroll += eventHandler;
-                }
-            }
-        }
     }
 }
