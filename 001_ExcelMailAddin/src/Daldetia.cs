@@ -166,7 +166,7 @@ namespace ExcelMailAddin
 
             try
             {
-                key = MyAccessNamespace.MyProject.Computer.Registry.ClassesRoot.OpenSubKey(@"HTTP\shell\open\command", false);
+                key = My.MyProject.Computer.Registry.ClassesRoot.OpenSubKey(@"HTTP\shell\open\command", false);
 
                 //trim off quotes
                 browser = key.GetValue(null).ToString().ToLower().Replace(quote, "");

@@ -1,4 +1,4 @@
-namespace MyAccessNamespace {
+namespace ExcelMailAddin.My {
 
     [global::Microsoft.VisualBasic.CompilerServices.StandardModuleAttribute()]
     [global::Microsoft.VisualBasic.HideModuleNameAttribute()]
@@ -6,7 +6,7 @@ namespace MyAccessNamespace {
     internal sealed class MyProject {
 
         [global::System.ComponentModel.Design.HelpKeywordAttribute("My.Computer")]
-        internal static global::ComputerHostNamespace.ComputerHost Computer {
+        internal static global::ExcelMailAddin.My.MyComputer Computer {
             [global::System.Diagnostics.DebuggerHiddenAttribute()]
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -14,11 +14,11 @@ namespace MyAccessNamespace {
             }
         }
         
-        private static readonly InstanceHolder<global::ComputerHostNamespace.ComputerHost> computerProvider = 
-                  new InstanceHolder<global::ComputerHostNamespace.ComputerHost>();
+        private static readonly InstanceHolder<global::ExcelMailAddin.My.MyComputer> computerProvider = 
+                  new InstanceHolder<global::ExcelMailAddin.My.MyComputer>();
 
         [global::System.ComponentModel.Design.HelpKeywordAttribute("My.Application")]
-        internal static global::ApplicationHostNamespace.ApplicationHost Application {
+        internal static global::ExcelMailAddin.My.MyApplication Application {
             [global::System.Diagnostics.DebuggerHiddenAttribute()]
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -26,8 +26,8 @@ namespace MyAccessNamespace {
             }
         }
         
-        private static readonly InstanceHolder<global::ApplicationHostNamespace.ApplicationHost> applicationProvider = 
-                  new InstanceHolder<global::ApplicationHostNamespace.ApplicationHost>();
+        private static readonly InstanceHolder<global::ExcelMailAddin.My.MyApplication> applicationProvider = 
+                  new InstanceHolder<global::ExcelMailAddin.My.MyApplication>();
 
         [global::System.ComponentModel.Design.HelpKeywordAttribute("My.User")]
         internal static global::Microsoft.VisualBasic.ApplicationServices.User User {

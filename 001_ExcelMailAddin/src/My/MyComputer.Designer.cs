@@ -1,13 +1,13 @@
-namespace ComputerHostNamespace {
+namespace ExcelMailAddin.My {
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "10.0.0.0")]
     [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-    internal class ComputerHost : global::Microsoft.VisualBasic.Devices.Computer {
+    internal class MyComputer : global::Microsoft.VisualBasic.Devices.Computer {
 
         [global::System.Diagnostics.DebuggerHiddenAttribute()]
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public ComputerHost() {
+        public MyComputer() {
         }
     }
 }
