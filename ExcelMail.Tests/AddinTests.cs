@@ -12,9 +12,9 @@ public class AddinTests
     public void J1_LoadsConfigAndServesTheRibbon()
     {
         ExcelHost host = Host.Start();
-        Assert.Equal(Path.Combine(Daldetia.DataFolder, Daldetia.CONST_CONFIG_FILE), Daldetia.Config.FilePath);
-        Assert.True(File.Exists(Daldetia.Config.FilePath));
-        Assert.NotEqual("", Daldetia.ShareFolder);
+        Assert.Equal(Path.Combine(Common.DataFolder, Common.CONST_CONFIG_FILE), Common.Config.FilePath);
+        Assert.True(File.Exists(Common.Config.FilePath));
+        Assert.NotEqual("", Common.ShareFolder);
         string[] handled = { "rbbtnRibbonAccounting", "btnDocAddNew", "btnSheetsAddNew", "btnRibbonSheetSave", "rbbtnRefFile",
             "btnRibbonSaveCurrentFile", "btnSendAllRows", "btnMailPreview", "btnSendSelectedRows", "btnMail", "btnConfigure", "btnMailTo",
             "btnRibbonOpenMyDocument", "rbbtnAddSetting", "btnSampleandPrograss", "rbtnVersion", "rbbtnRibbonRegister",

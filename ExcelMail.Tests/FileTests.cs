@@ -16,7 +16,7 @@ public class FileTests
     public void J10_ShareFolderMenuListsFilesAndSubfolders()
     {
         ExcelHost host = Host.Start();
-        string sheets = Path.Combine(Daldetia.ShareFolder, Daldetia.USER_SHEETSPATH_SHARE);
+        string sheets = Path.Combine(Common.ShareFolder, Common.USER_SHEETSPATH_SHARE);
         Directory.CreateDirectory(Path.Combine(sheets, "2026"));
         File.Copy(Path.Combine(Host.Dir, "AddIn", "SpreadSheet1.xlsx"), Path.Combine(sheets, "2026", "名簿 <A&B>.xlsx"));
         File.WriteAllText(Path.Combine(sheets, "~$lock.xlsx"), "");
@@ -51,7 +51,7 @@ public class FileTests
     public void J13_CurrentWorkbookIsSavedIntoInfoLists()
     {
         ExcelHost host = Host.Start();
-        Directory.CreateDirectory(Path.Combine(Daldetia.ShareFolder, "InfoLists"));
+        Directory.CreateDirectory(Path.Combine(Common.ShareFolder, "InfoLists"));
         ((Worksheet)host.App.ActiveWorkbook.Worksheets["送信リスト"]).Cells[5, 2].Value = "追加";
         string name = host.App.ActiveWorkbook.Name;
         host.Click("btnRibbonSaveCurrentFile");
@@ -61,7 +61,7 @@ public class FileTests
         {
             Host.Get<Button>(form, "ButtonOK").PerformClick();
         }
-        string saved = Path.Combine(Daldetia.ShareFolder, "InfoLists", name);
+        string saved = Path.Combine(Common.ShareFolder, "InfoLists", name);
         Workbook reread = new NetOffice.ExcelApi.Application().Workbooks.Open(saved);
         Assert.Equal("追加", ((Worksheet)reread.Worksheets["送信リスト"]).Cells[5, 2].Text);
         Host.CloseForms();
@@ -88,17 +88,17 @@ public class FileTests
     {
         ExcelHost host = Host.Start();
         Accounts.Add("main", "me@example.test", true);
-        string saved = File.ReadAllText(Daldetia.Config.FilePath);
+        string saved = File.ReadAllText(Common.Config.FilePath);
         using (ModalAnswerer answers = new ModalAnswerer())
         {
             host.Click("rbbtnRibbonAccounting");
             Host.CloseForms();
-            Assert.Equal(saved, File.ReadAllText(Daldetia.Config.FilePath));
-            Daldetia.Config = null;
+            Assert.Equal(saved, File.ReadAllText(Common.Config.FilePath));
+            Common.Config = null;
             Host.Start(keepConfig: true);
             Assert.Empty(answers.Texts);
         }
-        Assert.NotNull(Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338)).Sections.Get("main"));
+        Assert.NotNull(Common.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338)).Sections.Get("main"));
     }
 
     [Fact]

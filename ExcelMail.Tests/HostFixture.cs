@@ -15,11 +15,11 @@ public static class Host
     {
         if (!keepConfig)
         {
-            Daldetia.DataFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(Daldetia.DataFolder);
-            Daldetia.Config = null;
+            Common.DataFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(Common.DataFolder);
+            Common.Config = null;
         }
-        Daldetia.ShareFolder = "";
+        Common.ShareFolder = "";
         string copy = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
         File.Copy(workbook ?? Path.Combine(Dir, "Templates", "MailAddinSample.xlsx"), copy);
         return new ExcelHost(new[] { copy });
@@ -50,8 +50,8 @@ public static class Accounts
     public static void Add(string name, string address, bool isDefault)
     {
         string group = StringResources.ResourceLookup.lnfZkZe0Ch(2338);
-        if (Daldetia.Config.GetSectionGroup(group) == null) Daldetia.Config.SectionGroups.Add(group, new AccountSettingSectionGroup());
-        System.Configuration.ConfigurationSectionGroup accounts = Daldetia.Config.GetSectionGroup(group);
+        if (Common.Config.GetSectionGroup(group) == null) Common.Config.SectionGroups.Add(group, new AccountSettingSectionGroup());
+        System.Configuration.ConfigurationSectionGroup accounts = Common.Config.GetSectionGroup(group);
         if (accounts.Sections.Get(name) != null) return;
         AccountSettingSection account = new AccountSettingSection();
         account.MailAddress = address;
@@ -63,8 +63,8 @@ public static class Accounts
         account.SavePath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         Directory.CreateDirectory(account.SavePath);
         accounts.Sections.Add(name, account);
-        Daldetia.Config.Save();
-        ExeConfigurationFileMap map = new ExeConfigurationFileMap { ExeConfigFilename = Daldetia.Config.FilePath };
-        Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+        Common.Config.Save();
+        ExeConfigurationFileMap map = new ExeConfigurationFileMap { ExeConfigFilename = Common.Config.FilePath };
+        Common.Config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
     }
 }

@@ -33,21 +33,21 @@ public class SettingsTests
     public void J3_AccountIsSavedWithItsPasswordEncryptedAndItsShareFolderServesTheMenus()
     {
         string share = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        Directory.CreateDirectory(Path.Combine(share, Daldetia.USER_DOCPATH_SHARE));
-        File.WriteAllText(Path.Combine(share, Daldetia.USER_DOCPATH_SHARE, "手順書.txt"), "");
+        Directory.CreateDirectory(Path.Combine(share, Common.USER_DOCPATH_SHARE));
+        File.WriteAllText(Path.Combine(share, Common.USER_DOCPATH_SHARE, "手順書.txt"), "");
         ExcelHost host = Host.Start();
         using (ModalAnswerer answers = new ModalAnswerer())
         {
             AddAccount(host, "main", "me@example.test", share, answers);
             Assert.Empty(answers.Texts);
         }
-        AccountSettingSection saved = (AccountSettingSection)Daldetia.Config.GetSectionGroup(AccountGroup).Sections.Get("main");
+        AccountSettingSection saved = (AccountSettingSection)Common.Config.GetSectionGroup(AccountGroup).Sections.Get("main");
         Assert.NotEqual("secret", saved.Password);
         Assert.Equal("secret", Encrypter.Decrypt(saved.Password));
         Assert.True(saved.IsDefaultAccount);
 
         host = Host.Start(keepConfig: true);
-        Assert.Equal(share, Daldetia.ShareFolder);
+        Assert.Equal(share, Common.ShareFolder);
         Assert.Equal("手順書", (string)host.Menu("btnDocAddNew").Elements().Single().Attribute("label"));
         Host.CloseForms();
     }
@@ -81,7 +81,7 @@ public class SettingsTests
             AddAccount(host, "main", "not-an-address", "", answers);
             Assert.Contains("FormAccountSetting_Resources_4", answers.Texts.Single());
         }
-        Assert.Equal(0, Daldetia.Config.GetSectionGroup(AccountGroup).Sections.Count);
+        Assert.Equal(0, Common.Config.GetSectionGroup(AccountGroup).Sections.Count);
         Host.CloseForms();
     }
 
@@ -122,8 +122,8 @@ public class SettingsTests
         }
         XElement[] buttons = host.Menu("btnRibbonOpenMyDocument").Elements().Skip(2).ToArray();
         Assert.Equal(new[] { "手順書 & 規程", "社内サイト", "検証環境" }, buttons.Select(b => (string)b.Attribute("label")));
-        Assert.Equal(Daldetia.TYPE_FILE + Daldetia.TAG_VALUE_SPLIT + file, (string)buttons[0].Attribute("tag"));
-        Assert.Equal(Daldetia.TYPE_URL + Daldetia.TAG_VALUE_SPLIT + "http://intranet.example.test/docs", (string)buttons[1].Attribute("tag"));
+        Assert.Equal(Common.TYPE_FILE + Common.TAG_VALUE_SPLIT + file, (string)buttons[0].Attribute("tag"));
+        Assert.Equal(Common.TYPE_URL + Common.TAG_VALUE_SPLIT + "http://intranet.example.test/docs", (string)buttons[1].Attribute("tag"));
         Host.CloseForms();
     }
 
@@ -161,7 +161,7 @@ public class SettingsTests
             Assert.Contains("案内 の定型文を登録しました", answers.Texts.Last());
             Host.Get<Button>(form, "ButtonOK").PerformClick();
         }
-        Assert.Equal("{名前{ 様 ({宛先{)", ((TemplateSettingSection)Daldetia.Config.GetSectionGroup("UserSettingGroup").Sections.Get("案内")).TemplateBody);
+        Assert.Equal("{名前{ 様 ({宛先{)", ((TemplateSettingSection)Common.Config.GetSectionGroup("UserSettingGroup").Sections.Get("案内")).TemplateBody);
         Assert.Equal("案内", Host.Get<ComboBox>(form, "ComboBoxTemplate").SelectedItem);
         string[] merged = Host.Get<TextBox>(form, "txtMailDetails").Text.Split(new[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
         Assert.Equal(new[] { "山田 様 (yamada@example.test)", "佐藤 様 (sato@example.test)" }, merged);
@@ -186,7 +186,7 @@ public class SettingsTests
             Host.Get<Button>(form, "ButtonDeleteDefination").PerformClick();
         }
         Assert.Equal(new[] { "請求" }, templates.Items.Cast<string>());
-        Daldetia.Config = null;
+        Common.Config = null;
         host = Host.Start(keepConfig: true);
         Assert.Equal(new[] { "請求" }, ReopenedTemplates(host));
         Host.CloseForms();
@@ -202,11 +202,11 @@ public class SettingsTests
             Host.CloseForms();
             host.Click("rbbtnAddSetting");
             Host.CloseForms();
-            Daldetia.Config = null;
+            Common.Config = null;
             Host.Start(keepConfig: true);
             Assert.Empty(answers.Texts);
         }
-        Assert.NotNull(Daldetia.Config.GetSectionGroup(AccountGroup).Sections.Get("main"));
+        Assert.NotNull(Common.Config.GetSectionGroup(AccountGroup).Sections.Get("main"));
         Host.CloseForms();
     }
 
@@ -222,7 +222,7 @@ public class SettingsTests
             host.Click("rbbtnAddSetting");
             Host.Get<Button>(Host.OpenForm<FormDocumentSetting>(), "ButtonDeleteDocument").PerformClick();
         }
-        Daldetia.Config = null;
+        Common.Config = null;
         host = Host.Start(keepConfig: true);
         Assert.Equal(new[] { "規程" }, host.Menu("btnRibbonOpenMyDocument").Elements().Skip(2).Select(b => (string)b.Attribute("label")));
         host.Click("rbbtnAddSetting");

@@ -125,7 +125,7 @@ namespace ExcelMailAddin
 			{
 
                 _excelApp = new NetOffice.ExcelApi.Application((NetOffice.COMObject)null, Application);
-                Daldetia.ExcelApp = _excelApp;
+                Common.ExcelApp = _excelApp;
 
                 string dllPath = Assembly.GetExecutingAssembly().Location;
                 string dllFolder = Path.GetDirectoryName(dllPath);
@@ -134,7 +134,7 @@ namespace ExcelMailAddin
                     String temp = File.ReadAllText(Path.Combine(dllFolder, "EnterpriseId.txt"));
                     if (!String.IsNullOrEmpty(temp) && !"".Equals(temp.Trim()))
                     {
-                        Daldetia.EnterpriseId = temp;
+                        Common.EnterpriseId = temp;
                     }
                 }
 
@@ -296,10 +296,10 @@ namespace ExcelMailAddin
                 {
                     case (btnDocAddNew):
                         return
-                            String.Format(AccountIcons.USER_DOCNEW_TOOLTIP, Path.Combine(Path.GetDirectoryName(Daldetia.ShareFolder), Daldetia.USER_DOCPATH_SHARE));
+                            String.Format(AccountIcons.USER_DOCNEW_TOOLTIP, Path.Combine(Path.GetDirectoryName(Common.ShareFolder), Common.USER_DOCPATH_SHARE));
                     case (btnSheetsAddNew):
                         return
-                            String.Format(AccountIcons.USER_SHEETNEW_TOOLTIP, Path.Combine(Path.GetDirectoryName(Daldetia.ShareFolder), Daldetia.USER_SHEETSPATH_SHARE));
+                            String.Format(AccountIcons.USER_SHEETNEW_TOOLTIP, Path.Combine(Path.GetDirectoryName(Common.ShareFolder), Common.USER_SHEETSPATH_SHARE));
                     case (btnDocCommon):
                         return AccountIcons.USER_AO_TOOLTIP;
                     case (btnRibbonSheetSave):
@@ -449,7 +449,7 @@ namespace ExcelMailAddin
         /// <returns></returns>
         public Bitmap GetDocumentDynamicImage(IRibbonControl control)
         {
-            String[] temps = control.Tag.Split(new string[]{Daldetia.TAG_VALUE_SPLIT},StringSplitOptions.None);
+            String[] temps = control.Tag.Split(new string[]{Common.TAG_VALUE_SPLIT},StringSplitOptions.None);
             try
             {
                 ShellFileInfo shinfo = new ShellFileInfo();
@@ -510,13 +510,13 @@ namespace ExcelMailAddin
         /// </summary>
         private void InitPath()
         {
-            if (Daldetia.Config == null)
+            if (Common.Config == null)
             {
-                string appPath = Path.Combine(Daldetia.DataFolder, Daldetia.CONST_CONFIG_FILE);
+                string appPath = Path.Combine(Common.DataFolder, Common.CONST_CONFIG_FILE);
 
                 if (!File.Exists(appPath)) {
                     //実行ファイルの設定ファイルを取得
-                    Configuration baseConfig = ConfigurationManager.OpenExeConfiguration(Daldetia.DllPath);
+                    Configuration baseConfig = ConfigurationManager.OpenExeConfiguration(Common.DllPath);
 
                     //ユーザ設定ファイルへ保存
                     baseConfig.SaveAs(appPath, ConfigurationSaveMode.Minimal, true);
@@ -526,22 +526,22 @@ namespace ExcelMailAddin
                 //ユーザ設定ファイルを取得
                 ExeConfigurationFileMap map = new ExeConfigurationFileMap();
                 map.ExeConfigFilename = appPath;
-                Daldetia.CloseEmptySectionGroups(appPath);
-                Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+                Common.CloseEmptySectionGroups(appPath);
+                Common.Config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
             }
             
-            if (Daldetia.ShareFolder == "")
+            if (Common.ShareFolder == "")
             {
                 AccountSettingSectionGroup asg;
                 try
                 {
                     asg =
-                        (AccountSettingSectionGroup)Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
+                        (AccountSettingSectionGroup)Common.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
                     
                 }
                 catch (Exception)
                 {
-                    Daldetia.ShareFolder = "";
+                    Common.ShareFolder = "";
                     asg = null;
                 }
                 if (asg != null)
@@ -550,15 +550,15 @@ namespace ExcelMailAddin
                     {
                         if (acc.IsDefaultAccount)
                         {
-                            Daldetia.ShareFolder = acc.ShareFolder;
+                            Common.ShareFolder = acc.ShareFolder;
                         }
                     }
                 }
-                if (Daldetia.ShareFolder == "")
+                if (Common.ShareFolder == "")
                 {
-                    Daldetia.ShareFolder = Daldetia.DataFolder;
-                    if (!Directory.Exists(Daldetia.ShareFolder)) {
-                        Directory.CreateDirectory(Daldetia.ShareFolder);
+                    Common.ShareFolder = Common.DataFolder;
+                    if (!Directory.Exists(Common.ShareFolder)) {
+                        Directory.CreateDirectory(Common.ShareFolder);
                     }
                 }
             }
@@ -650,9 +650,9 @@ namespace ExcelMailAddin
         {
             try
             {
-                string samplePath = Path.Combine(Daldetia.DllFolder, Daldetia.SAMPLE_FILE_NAME);
+                string samplePath = Path.Combine(Common.DllFolder, Common.SAMPLE_FILE_NAME);
                 System.Threading.Thread.SpinWait(500);
-                Daldetia.ExcelApp.Workbooks.Open(samplePath);
+                Common.ExcelApp.Workbooks.Open(samplePath);
             }
             catch (Exception ex)
             {
@@ -678,7 +678,7 @@ namespace ExcelMailAddin
             }
             catch (Exception e)
             {
-                Daldetia.ShowMessage(AccountIcons.USER_SHEET_OPEN_ERROR, e, true);
+                Common.ShowMessage(AccountIcons.USER_SHEET_OPEN_ERROR, e, true);
             }
         }
 
@@ -688,7 +688,7 @@ namespace ExcelMailAddin
         /// <param name="e"></param>
         private void rbtnVersion_Register(IRibbonControl e)
         {
-            if ("".Equals(Daldetia.EnterpriseId))
+            if ("".Equals(Common.EnterpriseId))
             {
                 FormRegister formRegister = new FormRegister();
                 formRegister.Show();
@@ -707,10 +707,10 @@ namespace ExcelMailAddin
         /// <returns></returns>
         private String getFileNamesSTRHelper(String control, String[] files)
         {
-            String filessSTR = Convert.ToString(Microsoft.VisualBasic.Interaction.IIf(control == "", "", control + Daldetia.MAIL_ADDRESS_SPLIT));
+            String filessSTR = Convert.ToString(Microsoft.VisualBasic.Interaction.IIf(control == "", "", control + Common.MAIL_ADDRESS_SPLIT));
             foreach (String file in files)
             {
-                filessSTR = filessSTR + file + Daldetia.MAIL_ADDRESS_SPLIT;
+                filessSTR = filessSTR + file + Common.MAIL_ADDRESS_SPLIT;
             }
             filessSTR = Microsoft.VisualBasic.Strings.Left(filessSTR, filessSTR.Length - 1);
             return filessSTR;
@@ -732,11 +732,11 @@ namespace ExcelMailAddin
                     _excelApp.Workbooks.Open(e.Tag);
                     return;
                 }
-                Daldetia.ShowMessage(String.Format(AccountIcons.Common_DOC_FIND_ERROR, e.Tag), null, true);
+                Common.ShowMessage(String.Format(AccountIcons.Common_DOC_FIND_ERROR, e.Tag), null, true);
             }
             catch (Exception ex)
             {
-                Daldetia.ShowMessage("ファイルを開けませんでした。", ex, true);
+                Common.ShowMessage("ファイルを開けませんでした。", ex, true);
             }
         }
 
@@ -751,17 +751,17 @@ namespace ExcelMailAddin
                 String filePath;
                 if (e.Tag == "")
                 {
-                    filePath = Path.Combine(Path.Combine(Daldetia.ShareFolder, Daldetia.SHEET_SETTING), e.Context + "テンプレ.xls");
+                    filePath = Path.Combine(Path.Combine(Common.ShareFolder, Common.SHEET_SETTING), e.Context + "テンプレ.xls");
                 }
                 else
                 {
                     filePath = e.Tag;
                 }
-                Daldetia.ExcelApp.Workbooks.Open(filePath);
+                Common.ExcelApp.Workbooks.Open(filePath);
             }
             catch (Exception ex)
             {
-                Daldetia.ShowMessage("", ex, true);
+                Common.ShowMessage("", ex, true);
             }
         }
 
@@ -792,7 +792,7 @@ namespace ExcelMailAddin
             }
             catch (Exception ex)
             {
-                Daldetia.ShowMessage("", ex, true);
+                Common.ShowMessage("", ex, true);
             }
         }
         #endregion
@@ -819,7 +819,7 @@ namespace ExcelMailAddin
             Boolean found = false;
             try
             {
-                foreach (Worksheet ws in Daldetia.ExcelApp.ActiveWorkbook.Worksheets)
+                foreach (Worksheet ws in Common.ExcelApp.ActiveWorkbook.Worksheets)
                 {
                     if (ws.Name.Equals(AccountIcons.SYSTEM_SHEET_NAME))
                     {
@@ -829,21 +829,21 @@ namespace ExcelMailAddin
                 }
                 if (found)
                 {
-                    ((Worksheet)Daldetia.ExcelApp.ActiveWorkbook.Worksheets[AccountIcons.SYSTEM_SHEET_NAME]).Select();
+                    ((Worksheet)Common.ExcelApp.ActiveWorkbook.Worksheets[AccountIcons.SYSTEM_SHEET_NAME]).Select();
                 }
                 else
                 {
                     DialogResult result = MessageBox.Show(AccountIcons.SYSTEM_SHEET_ERROR_MSG, gbstrConnectErrorTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Error);
                     if (result == DialogResult.Yes)
                     {
-                        if (File.Exists(Path.Combine(Path.Combine(Daldetia.DllFolder, Daldetia.CONST_TEMPLATE_FOLDER_CHANGE), AccountIcons.SYSTEM_SHEET_FILE_NAME)))
+                        if (File.Exists(Path.Combine(Path.Combine(Common.DllFolder, Common.CONST_TEMPLATE_FOLDER_CHANGE), AccountIcons.SYSTEM_SHEET_FILE_NAME)))
                         {
-                            Daldetia.ExcelApp.Workbooks.Open(Path.Combine(Path.Combine(Daldetia.DllFolder, Daldetia.CONST_TEMPLATE_FOLDER_CHANGE), AccountIcons.SYSTEM_SHEET_FILE_NAME));
-                            ((Worksheet)Daldetia.ExcelApp.ActiveWorkbook.Worksheets[AccountIcons.SYSTEM_SHEET_NAME]).Select();
+                            Common.ExcelApp.Workbooks.Open(Path.Combine(Path.Combine(Common.DllFolder, Common.CONST_TEMPLATE_FOLDER_CHANGE), AccountIcons.SYSTEM_SHEET_FILE_NAME));
+                            ((Worksheet)Common.ExcelApp.ActiveWorkbook.Worksheets[AccountIcons.SYSTEM_SHEET_NAME]).Select();
                         }
                         else
                         {
-                            MessageBox.Show(String.Format(AccountIcons.Common_DOC_FIND_ERROR, Path.Combine(Path.Combine(Daldetia.DllFolder, Daldetia.CONST_TEMPLATE_FOLDER_CHANGE), AccountIcons.SYSTEM_SHEET_FILE_NAME)), gbstrConnectErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(String.Format(AccountIcons.Common_DOC_FIND_ERROR, Path.Combine(Path.Combine(Common.DllFolder, Common.CONST_TEMPLATE_FOLDER_CHANGE), AccountIcons.SYSTEM_SHEET_FILE_NAME)), gbstrConnectErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         return;
                     }
@@ -851,7 +851,7 @@ namespace ExcelMailAddin
             }
             catch (Exception ex)
             {
-                Daldetia.ShowMessage("", ex, true);
+                Common.ShowMessage("", ex, true);
             }
         }
 
@@ -861,7 +861,7 @@ namespace ExcelMailAddin
         /// <param name="e"></param>
         private void btnSendAllRows_Click(IRibbonControl e)
         {
-            FormMailSendByOutMail formSelectSettings = new FormMailSendByOutMail(Daldetia.ExcelApp.ActiveWorkbook);
+            FormMailSendByOutMail formSelectSettings = new FormMailSendByOutMail(Common.ExcelApp.ActiveWorkbook);
             formSelectSettings.IsSendAllRows = true;
             formSelectSettings.Show();
         }
@@ -872,7 +872,7 @@ namespace ExcelMailAddin
         /// <param name="e"></param>
         private void btnSendSelectedRows_Click(IRibbonControl e)
         {
-            FormMailSendByOutMail formSelectSettings = new FormMailSendByOutMail(Daldetia.ExcelApp.ActiveWorkbook);
+            FormMailSendByOutMail formSelectSettings = new FormMailSendByOutMail(Common.ExcelApp.ActiveWorkbook);
             formSelectSettings.IsSendAllRows = false;
             formSelectSettings.Show();
         }
@@ -884,7 +884,7 @@ namespace ExcelMailAddin
         private void btnMail_Click(IRibbonControl e)
         {
             Boolean found = false;
-            Workbook wb = Daldetia.ExcelApp.ActiveWorkbook;
+            Workbook wb = Common.ExcelApp.ActiveWorkbook;
             var sheetName = AccountIcons.SYSTEM_SHEET_NAME;
             foreach (Worksheet ws in wb.Worksheets)
             {
@@ -899,13 +899,13 @@ namespace ExcelMailAddin
                 DialogResult result = MessageBox.Show(AccountIcons.SYSTEM_SHEET_ERROR_MSG, AccountIcons.USER_CE_ERROR_TITLE, MessageBoxButtons.YesNo, MessageBoxIcon.Error);
                 if (result == DialogResult.Yes)
                 {
-                    if (File.Exists(Path.Combine(Path.Combine(Daldetia.DllFolder, Daldetia.CONST_TEMPLATE_FOLDER_CHANGE), AccountIcons.SYSTEM_SHEET_FILE_NAME)))
+                    if (File.Exists(Path.Combine(Path.Combine(Common.DllFolder, Common.CONST_TEMPLATE_FOLDER_CHANGE), AccountIcons.SYSTEM_SHEET_FILE_NAME)))
                     {
-                        Daldetia.ExcelApp.Workbooks.Open(Path.Combine(Path.Combine(Daldetia.DllFolder, Daldetia.CONST_TEMPLATE_FOLDER_CHANGE), AccountIcons.SYSTEM_SHEET_FILE_NAME));
+                        Common.ExcelApp.Workbooks.Open(Path.Combine(Path.Combine(Common.DllFolder, Common.CONST_TEMPLATE_FOLDER_CHANGE), AccountIcons.SYSTEM_SHEET_FILE_NAME));
                     }
                     else
                     {
-                        MessageBox.Show(String.Format(AccountIcons.Common_DOC_FIND_ERROR, Path.Combine(Path.Combine(Daldetia.DllFolder, Daldetia.CONST_TEMPLATE_FOLDER_CHANGE), AccountIcons.SYSTEM_SHEET_FILE_NAME)), AccountIcons.USER_CE_ERROR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(String.Format(AccountIcons.Common_DOC_FIND_ERROR, Path.Combine(Path.Combine(Common.DllFolder, Common.CONST_TEMPLATE_FOLDER_CHANGE), AccountIcons.SYSTEM_SHEET_FILE_NAME)), AccountIcons.USER_CE_ERROR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
                 return;
@@ -919,7 +919,7 @@ namespace ExcelMailAddin
             }
 
             mmForm.Show();
-            Configuration config = Daldetia.Config;
+            Configuration config = Common.Config;
             ConfigurationSectionGroup csg =
             config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
 
@@ -951,7 +951,7 @@ namespace ExcelMailAddin
         private void btnMailPreview_Click(IRibbonControl e)
         {
             Boolean found = false;
-            Workbook wb = Daldetia.ExcelApp.ActiveWorkbook;
+            Workbook wb = Common.ExcelApp.ActiveWorkbook;
             var sheetName = AccountIcons.SYSTEM_SHEET_NAME;
             Worksheet worksheet = null;
             foreach (Worksheet ws in wb.Worksheets)
@@ -968,13 +968,13 @@ namespace ExcelMailAddin
                 DialogResult result = MessageBox.Show(AccountIcons.SYSTEM_SHEET_ERROR_MSG, AccountIcons.USER_CE_ERROR_TITLE, MessageBoxButtons.YesNo, MessageBoxIcon.Error);
                 if (result == DialogResult.Yes)
                 {
-                    if (File.Exists(Path.Combine(Path.Combine(Daldetia.DllFolder, Daldetia.CONST_TEMPLATE_FOLDER_CHANGE), AccountIcons.SYSTEM_SHEET_FILE_NAME)))
+                    if (File.Exists(Path.Combine(Path.Combine(Common.DllFolder, Common.CONST_TEMPLATE_FOLDER_CHANGE), AccountIcons.SYSTEM_SHEET_FILE_NAME)))
                     {
-                        Daldetia.ExcelApp.Workbooks.Open(Path.Combine(Path.Combine(Daldetia.DllFolder, Daldetia.CONST_TEMPLATE_FOLDER_CHANGE), AccountIcons.SYSTEM_SHEET_FILE_NAME));
+                        Common.ExcelApp.Workbooks.Open(Path.Combine(Path.Combine(Common.DllFolder, Common.CONST_TEMPLATE_FOLDER_CHANGE), AccountIcons.SYSTEM_SHEET_FILE_NAME));
                     }
                     else
                     {
-                        MessageBox.Show(String.Format(AccountIcons.Common_DOC_FIND_ERROR, Path.Combine(Path.Combine(Daldetia.DllFolder, Daldetia.CONST_TEMPLATE_FOLDER_CHANGE), AccountIcons.SYSTEM_SHEET_FILE_NAME)), AccountIcons.USER_CE_ERROR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(String.Format(AccountIcons.Common_DOC_FIND_ERROR, Path.Combine(Path.Combine(Common.DllFolder, Common.CONST_TEMPLATE_FOLDER_CHANGE), AccountIcons.SYSTEM_SHEET_FILE_NAME)), AccountIcons.USER_CE_ERROR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
                 return;
@@ -987,13 +987,13 @@ namespace ExcelMailAddin
                 return;
             }
 
-            if (Convert.ToString(worksheet.Cells[38, 4].Value) == Daldetia.SHEET_PARM_MAILTYPE_COLUMNINDEX_VALUE)
+            if (Convert.ToString(worksheet.Cells[38, 4].Value) == Common.SHEET_PARM_MAILTYPE_COLUMNINDEX_VALUE)
             {
                 mmForm.Show();
                 return;
             }
             //送信先を送信アカウントから抽出
-            Configuration config = Daldetia.Config;
+            Configuration config = Common.Config;
             ConfigurationSectionGroup asg = config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
             AccountSettingSection account = null;
             if (asg != null)
@@ -1042,7 +1042,7 @@ namespace ExcelMailAddin
             }
             catch (Exception ex)
             {
-                Daldetia.ShowMessage("", ex, true);
+                Common.ShowMessage("", ex, true);
             }
         }
         #endregion
@@ -1056,7 +1056,7 @@ namespace ExcelMailAddin
         {
             try
             {
-                Workbook wb = Daldetia.ExcelApp.ActiveWorkbook;
+                Workbook wb = Common.ExcelApp.ActiveWorkbook;
                 Range oSelection = (Range)((Application)wb.Application).Selection;
                 System.Windows.Forms.OpenFileDialog ofd = new System.Windows.Forms.OpenFileDialog();
                 ofd.Filter = "任意のファイル|*";
@@ -1079,7 +1079,7 @@ namespace ExcelMailAddin
             }
             catch (Exception ex)
             {
-                Daldetia.ShowMessage("", ex, true);
+                Common.ShowMessage("", ex, true);
             }
         }
         #endregion
@@ -1122,13 +1122,13 @@ namespace ExcelMailAddin
             {
                 if (button.Tag != "")
                 {
-                    String[] rs = button.Tag.Split(new string[] { Daldetia.TAG_VALUE_SPLIT }, StringSplitOptions.None);
+                    String[] rs = button.Tag.Split(new string[] { Common.TAG_VALUE_SPLIT }, StringSplitOptions.None);
                     //最初の値はファイルであるかの判断
-                    if (rs[0] == Daldetia.TYPE_FILE)
+                    if (rs[0] == Common.TYPE_FILE)
                     {
                         if (rs[1].EndsWith(AccountIcons.DOCUMENT_MENU_SETTING_FILE_NAME) | rs[1].EndsWith(AccountIcons.DOCUMENT_MENU_SETTING_TEMP_FILE_NAME))
                         {
-                            Daldetia.ExcelApp.Workbooks.Open(rs[1], false);
+                            Common.ExcelApp.Workbooks.Open(rs[1], false);
                             return;
                         }
                         System.Diagnostics.Process.Start(rs[1]);
@@ -1136,20 +1136,20 @@ namespace ExcelMailAddin
                     }
                     //ブラウザを開いてURLを開く
                     System.Diagnostics.Process pr = new System.Diagnostics.Process();
-                    pr.StartInfo.FileName = Daldetia.GetDefaultBrowser();
+                    pr.StartInfo.FileName = Common.GetDefaultBrowser();
                     pr.StartInfo.Arguments = "\"" + rs[1].Replace("\"", "%22") + "\"";
                     pr.Start();
                     pr.Close();
                     pr.Dispose();
                     return;
                 }
-                Daldetia.ShowMessage(AccountIcons.USER_DOC_PATH_NO, null, true);
+                Common.ShowMessage(AccountIcons.USER_DOC_PATH_NO, null, true);
                 FormDocumentSetting formDocumentSetting = new FormDocumentSetting();
                 formDocumentSetting.Show();
             }
             catch (Exception ex)
             {
-                Daldetia.ShowMessage("", ex, true);
+                Common.ShowMessage("", ex, true);
                 FormDocumentSetting formDocumentSetting = new FormDocumentSetting();
                 formDocumentSetting.Show();
             }
@@ -1164,42 +1164,42 @@ namespace ExcelMailAddin
             try
             {
                 AccountSettingSectionGroup asg =
-                    (AccountSettingSectionGroup)Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
+                    (AccountSettingSectionGroup)Common.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
                 if (asg != null)
                 {
                     foreach (AccountSettingSection acc in asg.Sections)
                     {
                         if (acc.IsDefaultAccount)
                         {
-                            Daldetia.ShareFolder = acc.ShareFolder;
+                            Common.ShareFolder = acc.ShareFolder;
                         }
                     }
                 }
-                if (Daldetia.ShareFolder == "")
+                if (Common.ShareFolder == "")
                 {
-                    Daldetia.ShareFolder = Daldetia.DataFolder;
+                    Common.ShareFolder = Common.DataFolder;
                 }
 
                 String type = "";
                 switch (control.Id)
                 {
                     case (btnDocAddNew):
-                        type = Daldetia.USER_DOCPATH_SHARE;
+                        type = Common.USER_DOCPATH_SHARE;
                         break;
                     case (btnSheetsAddNew):
-                        type = Daldetia.USER_SHEETSPATH_SHARE;
+                        type = Common.USER_SHEETSPATH_SHARE;
                         break;
                 }
                 
                 var temp = new StringBuilder(
                     "<menu xmlns=\"http://schemas.microsoft.com/office/2006/01/customui\">");
-                temp.Append(getFilePathInfo(Path.Combine(Daldetia.ShareFolder, type), control.Id));
+                temp.Append(getFilePathInfo(Path.Combine(Common.ShareFolder, type), control.Id));
                 temp.Append("</menu>");
                 return temp.ToString();
             }
             catch (Exception ex)
             {
-                Daldetia.ShowMessage("", ex, true);
+                Common.ShowMessage("", ex, true);
                 return null;
             }
         }
@@ -1217,7 +1217,7 @@ namespace ExcelMailAddin
             String[] names = Directory.GetFiles(path,"*");
             foreach (String name in names)
             {
-                if (!Path.GetFileNameWithoutExtension(name).StartsWith(Daldetia.MY_SAMPLE_SHEET_FILE_NAME_HEADER))
+                if (!Path.GetFileNameWithoutExtension(name).StartsWith(Common.MY_SAMPLE_SHEET_FILE_NAME_HEADER))
                 {
                     temp.Append("<button id=\"" + controlId + "File" + pstFileCount
                         + "\" label=\"" + SpecialCharacterReplacer.replaceXmlNonPermit(Path.GetFileNameWithoutExtension(name))
@@ -1250,7 +1250,7 @@ namespace ExcelMailAddin
         public String MenuMyDocumentSamples_GetContent(IRibbonControl control)
         {
             System.Configuration.ConfigurationSectionGroup csg1 =
-                Daldetia.Config.GetSectionGroup(Daldetia.CONST_DOCUMENT_SECTION_NAME);
+                Common.Config.GetSectionGroup(Common.CONST_DOCUMENT_SECTION_NAME);
             try
             {
                 if (csg1 != null)
@@ -1259,10 +1259,10 @@ namespace ExcelMailAddin
                       "<menu xmlns=\"http://schemas.microsoft.com/office/2006/01/customui\">");
                     int sindex=0;
                     temp.Append("<button id=\"btnMenuSetting\" label=\"" + AccountIcons.DOCUMENT_MENU_SETTING_LABEL
-                        + "\" tag=\"" + Daldetia.TYPE_FILE + Daldetia.TAG_VALUE_SPLIT + Path.Combine(Path.Combine(Daldetia.ShareFolder, Daldetia.DOCUMENT_MENU_SETTING), AccountIcons.DOCUMENT_MENU_SETTING_FILE_NAME)
+                        + "\" tag=\"" + Common.TYPE_FILE + Common.TAG_VALUE_SPLIT + Path.Combine(Path.Combine(Common.ShareFolder, Common.DOCUMENT_MENU_SETTING), AccountIcons.DOCUMENT_MENU_SETTING_FILE_NAME)
                         + "\" getImage=\"GetDocumentDynamicImage\" onAction=\"MenuMyDocumentSamples_Click\" />");
                     temp.Append("<button id=\"btnMenuSettingTemp\" label=\"" + AccountIcons.DOCUMENT_MENU_SETTING_TEMP_LABEL
-                        + "\" tag=\"" + Daldetia.TYPE_FILE + Daldetia.TAG_VALUE_SPLIT + Path.Combine(Path.Combine(Daldetia.ShareFolder, Daldetia.DOCUMENT_MENU_SETTING), AccountIcons.DOCUMENT_MENU_SETTING_TEMP_FILE_NAME)
+                        + "\" tag=\"" + Common.TYPE_FILE + Common.TAG_VALUE_SPLIT + Path.Combine(Path.Combine(Common.ShareFolder, Common.DOCUMENT_MENU_SETTING), AccountIcons.DOCUMENT_MENU_SETTING_TEMP_FILE_NAME)
                         + "\" getImage=\"GetDocumentDynamicImage\" onAction=\"MenuMyDocumentSamples_Click\" />");
 
                     foreach (ConfigurationSection t in csg1.Sections) {
@@ -1270,13 +1270,13 @@ namespace ExcelMailAddin
                         if (ds.TypeFile) {
                             temp.Append("<button id=\"btnDocumentLink" + sindex
                                 + "\" label=\"" + SpecialCharacterReplacer.replaceXmlNonPermit(ds.DocumentName)
-                                + "\" tag=\"" + Daldetia.TYPE_FILE + Daldetia.TAG_VALUE_SPLIT
+                                + "\" tag=\"" + Common.TYPE_FILE + Common.TAG_VALUE_SPLIT
                                 + SpecialCharacterReplacer.replaceXmlNonPermit(ds.FileURL)
                                 + "\" getImage=\"GetDocumentDynamicImage\" onAction=\"MenuMyDocumentSamples_Click\" />");
                         } else {
                             temp.Append("<button id=\"btnDocumentLink" + sindex
                                 + "\" label=\"" + SpecialCharacterReplacer.replaceXmlNonPermit(ds.DocumentName)
-                                + "\" tag=\"" + Daldetia.TYPE_URL + Daldetia.TAG_VALUE_SPLIT
+                                + "\" tag=\"" + Common.TYPE_URL + Common.TAG_VALUE_SPLIT
                                 + SpecialCharacterReplacer.replaceXmlNonPermit(ds.FileURL)
                                 + "\" onAction=\"MenuMyDocumentSamples_Click\" />");
                         }
@@ -1288,7 +1288,7 @@ namespace ExcelMailAddin
             }
             catch (Exception ex)
             {
-                Daldetia.ShowMessage("", ex, true);
+                Common.ShowMessage("", ex, true);
             }
 
             return "";

@@ -110,7 +110,7 @@ namespace ExcelMailAddin
         {
             try
             {
-                var xdoc = System.Xml.Linq.XDocument.Load(System.IO.Path.Combine(Daldetia.DllFolder, "MailIni.xml"));
+                var xdoc = System.Xml.Linq.XDocument.Load(System.IO.Path.Combine(Common.DllFolder, "MailIni.xml"));
                 string rootDomain = TextBoxMailAddress.Text.Substring(TextBoxMailAddress.Text.IndexOf("@") + 1).Trim();
                 var n = System.Xml.Linq.XNamespace.Get("");
                 var Root = n.GetName("Root");

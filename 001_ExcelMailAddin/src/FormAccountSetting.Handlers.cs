@@ -190,19 +190,19 @@ namespace ExcelMailAddin
                     {
                         accountSectionGroup.Sections.Add(TextBoxSectionName.Text.Trim(), currentAccount);
                         currentAccount.SectionInformation.ForceSave = true;
-                        Daldetia.Config.Save();
+                        Common.Config.Save();
                         ButtonSetDefault.Enabled = true;
                         ButtonDeleteAccount.Enabled = true;
                     }
                     else
                     {
-                        Daldetia.Config.Save();
+                        Common.Config.Save();
                     }
 
-                    ExeConfigurationFileMap objFileMap = new ExeConfigurationFileMap() { ExeConfigFilename = Daldetia.Config.FilePath };
-                    Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
-                    Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(objFileMap, ConfigurationUserLevel.None);
-                    accountSectionGroup = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
+                    ExeConfigurationFileMap objFileMap = new ExeConfigurationFileMap() { ExeConfigFilename = Common.Config.FilePath };
+                    Common.CloseEmptySectionGroups(Common.Config.FilePath);
+                    Common.Config = ConfigurationManager.OpenMappedExeConfiguration(objFileMap, ConfigurationUserLevel.None);
+                    accountSectionGroup = Common.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
                 }
                 catch (Exception ex)
                 {
@@ -339,11 +339,11 @@ namespace ExcelMailAddin
                         {
                             accountSectionGroup.Sections.Remove(ListViewAccounts.SelectedItems[0].Text);
                             ListViewAccounts.SelectedItems[0].Remove();
-                            Daldetia.Config.Save();
-                            ExeConfigurationFileMap objFileMap = new ExeConfigurationFileMap() { ExeConfigFilename = Daldetia.Config.FilePath };
-                            Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
-                            Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(objFileMap, ConfigurationUserLevel.None);
-                            accountSectionGroup = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
+                            Common.Config.Save();
+                            ExeConfigurationFileMap objFileMap = new ExeConfigurationFileMap() { ExeConfigFilename = Common.Config.FilePath };
+                            Common.CloseEmptySectionGroups(Common.Config.FilePath);
+                            Common.Config = ConfigurationManager.OpenMappedExeConfiguration(objFileMap, ConfigurationUserLevel.None);
+                            accountSectionGroup = Common.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
                             Close();
                         }
 
@@ -352,7 +352,7 @@ namespace ExcelMailAddin
                         if (ListViewAccounts.Items.Count > 0)
                         {
                             ListViewAccounts.Items[ListViewAccounts.Items.Count - 1].Selected = true;
-                            currentAccount = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338)).Sections.Get(ListViewAccounts.SelectedItems[0].SubItems[0].Text) as AccountSettingSection;
+                            currentAccount = Common.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338)).Sections.Get(ListViewAccounts.SelectedItems[0].SubItems[0].Text) as AccountSettingSection;
                             TextBoxListViewIndex.Text = Conversions.ToString(ListViewAccounts.Items.Count - 1);
                             LoadAccountSettings(currentAccount);
                         }

@@ -18,7 +18,7 @@ namespace ExcelMailAddin
             isAccountListLoaded = true;
             isAccountListChanged = false;
             isDirty = false;
-            accountSectionGroup = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
+            accountSectionGroup = Common.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
             // この呼び出しは、Windows フォーム デザイナで必要です。
             InitializeComponent();
 
@@ -28,14 +28,14 @@ namespace ExcelMailAddin
                 if (accountSectionGroup == null)
                 {
                     accountSectionGroup = new AccountSettingSectionGroup();
-                    Daldetia.Config.SectionGroups.Add(StringResources.ResourceLookup.lnfZkZe0Ch(2338), accountSectionGroup);
+                    Common.Config.SectionGroups.Add(StringResources.ResourceLookup.lnfZkZe0Ch(2338), accountSectionGroup);
                     accountSectionGroup.ForceDeclaration();
-                    Daldetia.Config.Save(System.Configuration.ConfigurationSaveMode.Full);
+                    Common.Config.Save(System.Configuration.ConfigurationSaveMode.Full);
                     var FilePath = new System.Configuration.ExeConfigurationFileMap();
-                    FilePath.ExeConfigFilename = Daldetia.Config.FilePath;
-                    Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
-                    Daldetia.Config = System.Configuration.ConfigurationManager.OpenMappedExeConfiguration(FilePath, System.Configuration.ConfigurationUserLevel.None);
-                    accountSectionGroup = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
+                    FilePath.ExeConfigFilename = Common.Config.FilePath;
+                    Common.CloseEmptySectionGroups(Common.Config.FilePath);
+                    Common.Config = System.Configuration.ConfigurationManager.OpenMappedExeConfiguration(FilePath, System.Configuration.ConfigurationUserLevel.None);
+                    accountSectionGroup = Common.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
                     ButtonSetDefault.Enabled = false;
                     ButtonDeleteAccount.Enabled = false;
                     SplitContainerSettings.Panel2.Visible = false;
@@ -75,9 +75,9 @@ namespace ExcelMailAddin
                     }
                 }
                 currentAccount = selectedAccount;
-                if (Daldetia.Config != null)
+                if (Common.Config != null)
                 {
-                    TextBoxConfigPath.Text = Daldetia.Config.FilePath;
+                    TextBoxConfigPath.Text = Common.Config.FilePath;
                 }
             }
             catch (System.Configuration.ConfigurationErrorsException exception)
@@ -114,14 +114,14 @@ namespace ExcelMailAddin
                         {
                             var machineCodeGenerator = new LicenseValidation.MachineCodeGenerator();
                             var discFullInfoProcess = new System.Diagnostics.Process();
-                            discFullInfoProcess.StartInfo.FileName = Daldetia.GetDefaultBrowser();
+                            discFullInfoProcess.StartInfo.FileName = Common.GetDefaultBrowser();
                             discFullInfoProcess.StartInfo.Arguments = StringResources.ResourceLookup.lnfZkZe0Ch(21796) + Conversions.ToString(machineCodeGenerator.ComputeMachineCode());
                             discFullInfoProcess.Start();
                             discFullInfoProcess.Close();
                             discFullInfoProcess.Dispose();
                             return;
                         }
-                        if (Operators.CompareString(Daldetia.EnterpriseId, StringResources.ResourceLookup.lnfZkZe0Ch(4030), false) != 0)
+                        if (Operators.CompareString(Common.EnterpriseId, StringResources.ResourceLookup.lnfZkZe0Ch(4030), false) != 0)
                         {
                             var registerEnterpriseForm = new FormRegisterEnterprise();
                             registerEnterpriseForm.Show();
@@ -131,13 +131,13 @@ namespace ExcelMailAddin
                         registerForm.Show();
                         return;
                     }
-                    if (Conversions.ToBoolean(Operators.NotObject(Daldetia.IsLicenseValid(text))))
+                    if (Conversions.ToBoolean(Operators.NotObject(Common.IsLicenseValid(text))))
                     {
                         statKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(configSectionName + sectionGroupName, true);
                         statKey.SetValue(StringResources.ResourceLookup.lnfZkZe0Ch(21622), "");
                         statKey.Close();
                         Interaction.MsgBox(StringResources.ResourceLookup.lnfZkZe0Ch(21884), Microsoft.VisualBasic.MsgBoxStyle.Critical, AppInfo.AccountIcons.BhSmFB5wcK());
-                        if (Operators.CompareString(Daldetia.EnterpriseId, StringResources.ResourceLookup.lnfZkZe0Ch(4030), false) != 0)
+                        if (Operators.CompareString(Common.EnterpriseId, StringResources.ResourceLookup.lnfZkZe0Ch(4030), false) != 0)
                         {
                             var invalidEnterpriseForm = new FormRegisterEnterprise();
                             invalidEnterpriseForm.Show();

@@ -18,7 +18,7 @@ namespace ExcelMailAddin
 			{
 				OpenFileDialog dialog = new OpenFileDialog();
 				dialog.Title = StringResources.ResourceLookup.GetString(16156);
-				dialog.InitialDirectory = Path.Combine(Daldetia.DataFolder, StringResources.ResourceLookup.GetString(16184));
+				dialog.InitialDirectory = Path.Combine(Common.DataFolder, StringResources.ResourceLookup.GetString(16184));
 				dialog.FileName = StringResources.ResourceLookup.GetString(16220);
 				dialog.Filter = StringResources.ResourceLookup.GetString(16242);
 				dialog.FilterIndex = 2;
@@ -30,7 +30,7 @@ namespace ExcelMailAddin
 				if (dialog.ShowDialog() == DialogResult.OK)
 				{
 					LinkLabelOriginalDataFile.Text = dialog.FileName;
-					Workbook workbook = Daldetia.ExcelApp.Workbooks.Open(LinkLabelOriginalDataFile.Text, this.Visible, true);
+					Workbook workbook = Common.ExcelApp.Workbooks.Open(LinkLabelOriginalDataFile.Text, this.Visible, true);
 					ComboBoxOriginalDataSheet.Items.Clear();
 					foreach (object sheet in workbook.Worksheets)
 					{
@@ -45,7 +45,7 @@ namespace ExcelMailAddin
 			}
 			catch (Exception ex)
 			{
-				Interaction.MsgBox(Daldetia.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
+				Interaction.MsgBox(Common.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
 			}
 		}
 
@@ -55,7 +55,7 @@ namespace ExcelMailAddin
 			{
 				OpenFileDialog dialog = new OpenFileDialog();
 				dialog.Title = StringResources.ResourceLookup.GetString(16328);
-				dialog.InitialDirectory = Path.Combine(Daldetia.DataFolder, StringResources.ResourceLookup.GetString(16184));
+				dialog.InitialDirectory = Path.Combine(Common.DataFolder, StringResources.ResourceLookup.GetString(16184));
 				dialog.FileName = StringResources.ResourceLookup.GetString(16352);
 				dialog.Filter = StringResources.ResourceLookup.GetString(16242);
 				dialog.FilterIndex = 2;
@@ -67,7 +67,7 @@ namespace ExcelMailAddin
 				if (dialog.ShowDialog() == DialogResult.OK)
 				{
 					LinkLabelConfigurationFile.Text = dialog.FileName;
-					Workbook workbook = Daldetia.ExcelApp.Workbooks.Open(LinkLabelConfigurationFile.Text, this.Visible, true);
+					Workbook workbook = Common.ExcelApp.Workbooks.Open(LinkLabelConfigurationFile.Text, this.Visible, true);
 					ComboBoxConfigurationSheet.Items.Clear();
 					foreach (object sheet in workbook.Worksheets)
 					{
@@ -82,7 +82,7 @@ namespace ExcelMailAddin
 			}
 			catch (Exception ex)
 			{
-				Interaction.MsgBox(Daldetia.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
+				Interaction.MsgBox(Common.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
 			}
 		}
 
@@ -92,7 +92,7 @@ namespace ExcelMailAddin
 			{
 				OpenFileDialog dialog = new OpenFileDialog();
 				dialog.Title = StringResources.ResourceLookup.GetString(16392);
-				dialog.InitialDirectory = Path.Combine(Daldetia.DataFolder, StringResources.ResourceLookup.GetString(16184));
+				dialog.InitialDirectory = Path.Combine(Common.DataFolder, StringResources.ResourceLookup.GetString(16184));
 				dialog.FileName = StringResources.ResourceLookup.GetString(16424);
 				dialog.Filter = StringResources.ResourceLookup.GetString(16242);
 				dialog.FilterIndex = 2;
@@ -104,7 +104,7 @@ namespace ExcelMailAddin
 				if (dialog.ShowDialog() == DialogResult.OK)
 				{
 					LinkLabelDestinationTemplateFile.Text = dialog.FileName;
-					Workbook workbook = Daldetia.ExcelApp.Workbooks.Open(LinkLabelDestinationTemplateFile.Text, this.Visible, true);
+					Workbook workbook = Common.ExcelApp.Workbooks.Open(LinkLabelDestinationTemplateFile.Text, this.Visible, true);
 					ComboBoxDestinationSheet.Items.Clear();
 					foreach (object sheet in workbook.Worksheets)
 					{
@@ -119,7 +119,7 @@ namespace ExcelMailAddin
 			}
 			catch (Exception ex)
 			{
-				Interaction.MsgBox(Daldetia.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
+				Interaction.MsgBox(Common.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
 			}
 		}
 
@@ -130,7 +130,7 @@ namespace ExcelMailAddin
 				FolderBrowserDialog dialog = new FolderBrowserDialog();
 				dialog.Description = StringResources.ResourceLookup.GetString(16446);
 				dialog.RootFolder = Environment.SpecialFolder.MyComputer;
-				dialog.SelectedPath = Path.Combine(Daldetia.DataFolder, StringResources.ResourceLookup.GetString(16468));
+				dialog.SelectedPath = Path.Combine(Common.DataFolder, StringResources.ResourceLookup.GetString(16468));
 				if (dialog.ShowDialog() == DialogResult.OK)
 				{
 					LinkLabelOutputFolder.Text = dialog.SelectedPath;
@@ -139,7 +139,7 @@ namespace ExcelMailAddin
 			}
 			catch (Exception ex)
 			{
-				Interaction.MsgBox(Daldetia.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
+				Interaction.MsgBox(Common.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
 			}
 		}
 
@@ -171,7 +171,7 @@ namespace ExcelMailAddin
 			}
 			catch (Exception ex)
 			{
-				Interaction.MsgBox(Daldetia.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
+				Interaction.MsgBox(Common.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
 			}
 		}
 
@@ -189,7 +189,7 @@ namespace ExcelMailAddin
 			}
 			catch (Exception ex)
 			{
-				Interaction.MsgBox(Daldetia.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
+				Interaction.MsgBox(Common.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
 			}
 		}
 
@@ -209,7 +209,7 @@ namespace ExcelMailAddin
 			}
 			catch (Exception ex)
 			{
-				Interaction.MsgBox(Daldetia.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
+				Interaction.MsgBox(Common.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
 			}
 		}
 
@@ -230,7 +230,7 @@ namespace ExcelMailAddin
 				if (fileName != StringResources.ResourceLookup.GetString(12836))
 				{
 					Workbook openWorkbook = null;
-					foreach (Workbook workbook in Daldetia.ExcelApp.Workbooks)
+					foreach (Workbook workbook in Common.ExcelApp.Workbooks)
 					{
 						if (workbook.FullName == fileName)
 						{
@@ -241,7 +241,7 @@ namespace ExcelMailAddin
 					{
 						if (File.Exists(fileName))
 						{
-							Daldetia.ExcelApp.Workbooks.Open(fileName, this.Visible);
+							Common.ExcelApp.Workbooks.Open(fileName, this.Visible);
 						}
 						else
 						{
@@ -256,7 +256,7 @@ namespace ExcelMailAddin
 			}
 			catch (Exception ex)
 			{
-				Interaction.MsgBox(Daldetia.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
+				Interaction.MsgBox(Common.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
 			}
 		}
 
@@ -278,7 +278,7 @@ namespace ExcelMailAddin
 			}
 			catch (Exception ex)
 			{
-				Interaction.MsgBox(Daldetia.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
+				Interaction.MsgBox(Common.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
 			}
 		}
 
@@ -294,7 +294,7 @@ namespace ExcelMailAddin
 			}
 			catch (Exception ex)
 			{
-				Interaction.MsgBox(Daldetia.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
+				Interaction.MsgBox(Common.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
 			}
 		}
 
@@ -317,7 +317,7 @@ namespace ExcelMailAddin
 			}
 			catch (Exception ex)
 			{
-				Interaction.MsgBox(Daldetia.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
+				Interaction.MsgBox(Common.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
 			}
 		}
 	}

@@ -142,8 +142,8 @@ namespace ExcelMailAddin
 			{
 				if (configurationSectionGroup == null)
 				{
-					Daldetia.Config.SectionGroups.Add(StringResources.ResourceLookup.lnfZkZe0Ch(10278), new AccountingGenerationSectionGroup());
-					configurationSectionGroup = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(10278));
+					Common.Config.SectionGroups.Add(StringResources.ResourceLookup.lnfZkZe0Ch(10278), new AccountingGenerationSectionGroup());
+					configurationSectionGroup = Common.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(10278));
 				}
 				if (configurationSectionGroup.Sections.Get(ComboBoxDefinationName.Text.Trim()) != null)
 				{
@@ -192,8 +192,8 @@ namespace ExcelMailAddin
 					}
 					CoucolsString2 = (string[]) Utils.CopyArray(CoucolsString2, new string[checked(CoucolsString2.GetUpperBound(0) + 1 + 1)]);
 				}
-				wProfile.OutputFileColumns = String.Join(Daldetia.SeperateChar.ToString(), CoucolsString1);
-				wProfile.OutputFileColumnsAndTexts = String.Join(Daldetia.SeperateChar.ToString(), CoucolsString2);
+				wProfile.OutputFileColumns = String.Join(Common.SeperateChar.ToString(), CoucolsString1);
+				wProfile.OutputFileColumnsAndTexts = String.Join(Common.SeperateChar.ToString(), CoucolsString2);
 
 				CoucolsString1 = new string[1];
 				CoucolsString2 = new string[1];
@@ -212,8 +212,8 @@ namespace ExcelMailAddin
 					}
 					CoucolsString2 = (string[]) Utils.CopyArray(CoucolsString2, new string[checked(CoucolsString2.GetUpperBound(0) + 1 + 1)]);
 				}
-				wProfile.OutputSheetColumns = String.Join(Daldetia.SeperateChar.ToString(), CoucolsString1);
-				wProfile.OutputSheetColumnsAndTexts = String.Join(Daldetia.SeperateChar.ToString(), CoucolsString2);
+				wProfile.OutputSheetColumns = String.Join(Common.SeperateChar.ToString(), CoucolsString1);
+				wProfile.OutputSheetColumnsAndTexts = String.Join(Common.SeperateChar.ToString(), CoucolsString2);
 
 				try
 				{
@@ -223,23 +223,23 @@ namespace ExcelMailAddin
 					if (configurationSectionGroup.Sections.Get(ComboBoxDefinationName.Text.Trim()) == null)
 					{
 						configurationSectionGroup.Sections.Add(ComboBoxDefinationName.Text.Trim(), wProfile);
-						Daldetia.Config.Save();
+						Common.Config.Save();
 					}
 					else
 					{
-						Daldetia.Config.Save();
+						Common.Config.Save();
 					}
 
 					//刷新内存中的设置
 					ExeConfigurationFileMap Filemap = new ExeConfigurationFileMap();
-					Filemap.ExeConfigFilename = Daldetia.Config.FilePath;
-					Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
-					Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(Filemap, ConfigurationUserLevel.None);
+					Filemap.ExeConfigFilename = Common.Config.FilePath;
+					Common.CloseEmptySectionGroups(Common.Config.FilePath);
+					Common.Config = ConfigurationManager.OpenMappedExeConfiguration(Filemap, ConfigurationUserLevel.None);
 				}
 				catch (Exception ex)
 				{
 					ProjectData.SetProjectError(ex);
-					Interaction.MsgBox(String.Format(AppInfo.AccountIcons.s2NmEV6101(), Daldetia.DllFolder), MsgBoxStyle.Critical, AppInfo.AccountIcons.BhSmFB5wcK());
+					Interaction.MsgBox(String.Format(AppInfo.AccountIcons.s2NmEV6101(), Common.DllFolder), MsgBoxStyle.Critical, AppInfo.AccountIcons.BhSmFB5wcK());
 					ProjectData.ClearProjectError();
 					return;
 				}
@@ -251,7 +251,7 @@ namespace ExcelMailAddin
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Interaction.MsgBox(Daldetia.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.BhSmFB5wcK());
+				Interaction.MsgBox(Common.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.BhSmFB5wcK());
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -321,7 +321,7 @@ namespace ExcelMailAddin
 						return;
 					}
 
-					foreach (NetOffice.ExcelApi.Workbook wb in Daldetia.ExcelApp.Workbooks)
+					foreach (NetOffice.ExcelApi.Workbook wb in Common.ExcelApp.Workbooks)
 					{
 						if (Operators.CompareString(wb.FullName, LinkLabelOriginalDataFile.Text, false) == 0)
 						{
@@ -332,7 +332,7 @@ namespace ExcelMailAddin
 
 					if (originalWB == null)
 					{
-						originalWB = Daldetia.ExcelApp.Workbooks.Open(LinkLabelOriginalDataFile.Text, Visible, true);
+						originalWB = Common.ExcelApp.Workbooks.Open(LinkLabelOriginalDataFile.Text, Visible, true);
 					}
 
 					ComboBoxCols.Items.Clear();

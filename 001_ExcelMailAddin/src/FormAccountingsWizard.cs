@@ -340,7 +340,7 @@ namespace ExcelMailAddin
         public FormAccountingsWizard()
         {
             base.Load += FormAccountingsWizard_Load;
-            configurationSectionGroup = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(10278));
+            configurationSectionGroup = Common.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(10278));
             InitializeComponent();
             TabControlAccountingsWizard.TabPages.Remove(this.TabPageOutputSheet);
         }

@@ -23,7 +23,7 @@ namespace ExcelMailAddin
 			saveSucceeded = true;
 			isAddingNew = false;
 			isDeleted = false;
-			documentSectionGroup = Daldetia.Config.GetSectionGroup("ロケットドキュメント");
+			documentSectionGroup = Common.Config.GetSectionGroup("ロケットドキュメント");
 			//この呼び出しはデザイナーで必要です。
 			InitializeComponent();
 			string[] NameAndType = new string[4];
@@ -31,14 +31,14 @@ namespace ExcelMailAddin
 			try {
 				if (documentSectionGroup == null) {
 					documentSectionGroup = new DocumentSettingSectionGroup();
-					Daldetia.Config.SectionGroups.Add("ロケットドキュメント", documentSectionGroup);
+					Common.Config.SectionGroups.Add("ロケットドキュメント", documentSectionGroup);
 					documentSectionGroup.ForceDeclaration();
-					Daldetia.Config.Save(ConfigurationSaveMode.Full);
+					Common.Config.Save(ConfigurationSaveMode.Full);
 					ExeConfigurationFileMap ConfigFileMap = new ExeConfigurationFileMap();
-					ConfigFileMap.ExeConfigFilename = Daldetia.Config.FilePath;
-					Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
-					Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(ConfigFileMap, ConfigurationUserLevel.None);
-					documentSectionGroup = Daldetia.Config.GetSectionGroup("ロケットドキュメント");
+					ConfigFileMap.ExeConfigFilename = Common.Config.FilePath;
+					Common.CloseEmptySectionGroups(Common.Config.FilePath);
+					Common.Config = ConfigurationManager.OpenMappedExeConfiguration(ConfigFileMap, ConfigurationUserLevel.None);
+					documentSectionGroup = Common.Config.GetSectionGroup("ロケットドキュメント");
 					//              セクションがないので設定ファイルを新規作成する
 					ButtonDeleteDocument.Enabled = false;
 					SplitContainerSettings.Panel2.Visible = false;
@@ -155,17 +155,17 @@ namespace ExcelMailAddin
 					//                                       "情報"が空かどうか
 					documentSectionGroup.Sections.Add("Setting_Section_Name_" + Strings.Format(DateTime.Now, "yyyy-MM-dd_HH-mm-ss"), documentSettingSection);
 					documentSettingSection.SectionInformation.ForceSave = true;
-					Daldetia.Config.Save();
+					Common.Config.Save();
 					ButtonDeleteDocument.Enabled = true;
 				} else {
-					Daldetia.Config.Save();
+					Common.Config.Save();
 				}
 
 				ExeConfigurationFileMap ConfigFileMap = new ExeConfigurationFileMap();
-				ConfigFileMap.ExeConfigFilename = Daldetia.Config.FilePath;
-				Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
-				Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(ConfigFileMap, ConfigurationUserLevel.None);
-				documentSectionGroup = Daldetia.Config.GetSectionGroup("ロケットドキュメント");
+				ConfigFileMap.ExeConfigFilename = Common.Config.FilePath;
+				Common.CloseEmptySectionGroups(Common.Config.FilePath);
+				Common.Config = ConfigurationManager.OpenMappedExeConfiguration(ConfigFileMap, ConfigurationUserLevel.None);
+				documentSectionGroup = Common.Config.GetSectionGroup("ロケットドキュメント");
 				isAddingNew = false;
 				Close();
 
@@ -248,20 +248,20 @@ namespace ExcelMailAddin
 						ListViewDocuments.SelectedItems[0].Remove();
 					} else {
 						documentSectionGroup.Sections.Remove(ListViewDocuments.SelectedItems[0].SubItems[0].Text);
-						Daldetia.Config.Save();
-						Daldetia.RemoveSavedSection("ロケットドキュメント", ListViewDocuments.SelectedItems[0].SubItems[0].Text);
+						Common.Config.Save();
+						Common.RemoveSavedSection("ロケットドキュメント", ListViewDocuments.SelectedItems[0].SubItems[0].Text);
 						ListViewDocuments.SelectedItems[0].Remove();
 						ExeConfigurationFileMap ConfigFileMap = new ExeConfigurationFileMap();
-						ConfigFileMap.ExeConfigFilename = Daldetia.Config.FilePath;
-						Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
-						Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(ConfigFileMap, ConfigurationUserLevel.None);
-						documentSectionGroup = Daldetia.Config.GetSectionGroup("ロケットドキュメント");
+						ConfigFileMap.ExeConfigFilename = Common.Config.FilePath;
+						Common.CloseEmptySectionGroups(Common.Config.FilePath);
+						Common.Config = ConfigurationManager.OpenMappedExeConfiguration(ConfigFileMap, ConfigurationUserLevel.None);
+						documentSectionGroup = Common.Config.GetSectionGroup("ロケットドキュメント");
 					}
 					isDeleted = true;
 					isAddingNew = false;
 					if (ListViewDocuments.Items.Count > 0) {
 						ListViewDocuments.Items[ListViewDocuments.Items.Count - 1].Selected = true;
-						documentSettingSection = Daldetia.Config.GetSectionGroup("ロケットドキュメント").Sections.Get(ListViewDocuments.SelectedItems[0].SubItems[0].Text) as DocumentSettingSection;
+						documentSettingSection = Common.Config.GetSectionGroup("ロケットドキュメント").Sections.Get(ListViewDocuments.SelectedItems[0].SubItems[0].Text) as DocumentSettingSection;
 						TextBoxListViewIndex.Text = (ListViewDocuments.Items.Count - 1).ToString();
 						VB6ListViewSelectedItemChange(documentSettingSection);
 					} else {
@@ -332,7 +332,7 @@ namespace ExcelMailAddin
 				}
 
 			} catch (Exception ExceptionMessage) {
-				Daldetia.ShowMessage("", ExceptionMessage, true);
+				Common.ShowMessage("", ExceptionMessage, true);
 			}
 		}
 

@@ -525,9 +525,9 @@ namespace ExcelMailAddin
         {
             // シートリストをコンボボックスに設定する
             AccountSettingSection accountSettingSection;
-            if (Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338)) != null)
+            if (Common.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338)) != null)
             {
-                var sectionGroup = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
+                var sectionGroup = Common.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338));
                 foreach (ConfigurationSection configurationSection in sectionGroup.Sections)
                 {
                     accountSettingSection = configurationSection as AccountSettingSection;
@@ -552,7 +552,7 @@ namespace ExcelMailAddin
 
                 foreach (object sheet in workbook.Worksheets)
                 {
-                    if (Conversions.ToBoolean(Operators.AndObject(Operators.CompareObjectNotEqual(NewLateBinding.LateGet(Daldetia.ExcelApp.ActiveWorkbook.ActiveSheet, null, "Name", new object[0], null, null, null), NewLateBinding.LateGet(sheet, null, "Name", new object[0], null, null, null), false), Operators.CompareObjectNotEqual(NewLateBinding.LateGet(sheet, null, "Name", new object[0], null, null, null), "_MailAddinConfig", false))))
+                    if (Conversions.ToBoolean(Operators.AndObject(Operators.CompareObjectNotEqual(NewLateBinding.LateGet(Common.ExcelApp.ActiveWorkbook.ActiveSheet, null, "Name", new object[0], null, null, null), NewLateBinding.LateGet(sheet, null, "Name", new object[0], null, null, null), false), Operators.CompareObjectNotEqual(NewLateBinding.LateGet(sheet, null, "Name", new object[0], null, null, null), "_MailAddinConfig", false))))
                     {
                         ComboBoxMailBodySheet.Text = Conversions.ToString(NewLateBinding.LateGet(sheet, null, "Name", new object[0], null, null, null));
                         break;
@@ -563,7 +563,7 @@ namespace ExcelMailAddin
                 int loopTo = ComboBoxMailBodySheet.Items.Count - 1;
                 for (i = 0; i <= loopTo; i++)
                 {
-                    if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(Daldetia.ExcelApp.ActiveWorkbook.ActiveSheet, null, "Name", new object[0], null, null, null), ComboBoxMailBodySheet.Items[i].ToString(), false) && i < ComboBoxMailBodySheet.Items.Count - 1)
+                    if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(Common.ExcelApp.ActiveWorkbook.ActiveSheet, null, "Name", new object[0], null, null, null), ComboBoxMailBodySheet.Items[i].ToString(), false) && i < ComboBoxMailBodySheet.Items.Count - 1)
                     {
                         ComboBoxMailBodySheet.Text = Conversions.ToString(ComboBoxMailBodySheet.Items[i + 1]);
                         break;
@@ -721,7 +721,7 @@ namespace ExcelMailAddin
                             // ライセンスキー取得画面にあるURLを開く
                             var machineCodeGenerator = new MachineCodeGenerator();
                             var fprs = new Process();
-                            fprs.StartInfo.FileName = Daldetia.GetDefaultBrowser();
+                            fprs.StartInfo.FileName = Common.GetDefaultBrowser();
                             fprs.StartInfo.Arguments = "https://license.vendor.example/register?id=" + Conversions.ToString(machineCodeGenerator.ComputeMachineCode());
                             fprs.Start();
                             fprs.Close();
@@ -731,7 +731,7 @@ namespace ExcelMailAddin
                         else
                         {
                             // ライセンスキー登録画面へ飛ばす
-                            if (Operators.CompareString(Daldetia.EnterpriseId, "DALDETIA2", false) != 0)
+                            if (Operators.CompareString(Common.EnterpriseId, "DALDETIA2", false) != 0)
                             {
                                 var f = new FormRegisterEnterprise();
                                 f.Show();
@@ -746,14 +746,14 @@ namespace ExcelMailAddin
                         }
                     }
                     // ライセンスキーをチェックする
-                    if (Conversions.ToBoolean(Operators.NotObject(Daldetia.IsLicenseValid(licenseText))))
+                    if (Conversions.ToBoolean(Operators.NotObject(Common.IsLicenseValid(licenseText))))
                     {
                         regKey = Registry.CurrentUser.OpenSubKey(registerRegPath + registerKeyPath, true);
                         regKey.SetValue("RG01", "");
                         regKey.Close();
                         Interaction.MsgBox("ライセンスキーが正しくありません。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                         // ライセンスキー登録画面へ飛ばす
-                        if (Operators.CompareString(Daldetia.EnterpriseId, "DALDETIA2", false) != 0)
+                        if (Operators.CompareString(Common.EnterpriseId, "DALDETIA2", false) != 0)
                         {
                             var f = new FormRegisterEnterprise();
                             f.Show();
@@ -851,7 +851,7 @@ namespace ExcelMailAddin
                 AccountSettingSection accountSettingSection;
                 if (Operators.CompareString(ComboBoxAccountSetting.Text, "", false) != 0)
                 {
-                    accountSettingSection = Daldetia.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338)).Sections.Get(ComboBoxAccountSetting.Text) as AccountSettingSection;
+                    accountSettingSection = Common.Config.GetSectionGroup(StringResources.ResourceLookup.lnfZkZe0Ch(2338)).Sections.Get(ComboBoxAccountSetting.Text) as AccountSettingSection;
                 }
                 // アカウント情報がない場合は、アカウント登録処理を行う
                 else
@@ -883,13 +883,13 @@ namespace ExcelMailAddin
                 {
                     if (Interaction.MsgBox("選択したシート\r\n選択されたシート名がコンボボックスに存在しません。\r\n既定の場所にある売上データシートを開きますか?", MsgBoxStyle.YesNo | MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle()) == MsgBoxResult.Yes)
                     {
-                        if (File.Exists(Path.Combine(Path.Combine(Daldetia.DllFolder, "AddIn"), "SpreadSheet1.xlsx")))
+                        if (File.Exists(Path.Combine(Path.Combine(Common.DllFolder, "AddIn"), "SpreadSheet1.xlsx")))
                         {
-                            Daldetia.ExcelApp.Workbooks.Open(Path.Combine(Path.Combine(Daldetia.DllFolder, "AddIn"), "SpreadSheet1.xlsx"));
+                            Common.ExcelApp.Workbooks.Open(Path.Combine(Path.Combine(Common.DllFolder, "AddIn"), "SpreadSheet1.xlsx"));
                         }
                         else
                         {
-                            Interaction.MsgBox("提供されたAddInフォルダ内にSpreadSheet1.xlsxが見つかりませんでしたので、製品HPの「サンプルデータダウンロード」よりダウンロードしてご入力ください。\r\n" + Path.Combine(Path.Combine(Daldetia.DllFolder, "AddIn"), "SpreadSheet1.xlsx") + "製品ダウンロードURL:https://www.vendor.example/document_map/fileDl", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
+                            Interaction.MsgBox("提供されたAddInフォルダ内にSpreadSheet1.xlsxが見つかりませんでしたので、製品HPの「サンプルデータダウンロード」よりダウンロードしてご入力ください。\r\n" + Path.Combine(Path.Combine(Common.DllFolder, "AddIn"), "SpreadSheet1.xlsx") + "製品ダウンロードURL:https://www.vendor.example/document_map/fileDl", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                         }
                     }
 
@@ -928,14 +928,14 @@ namespace ExcelMailAddin
             var _sysSheet = (Worksheet)currentWorkbook.Worksheets["_MailAddinConfig"];
             // 定義シートのシートから設定をロードする
             // 「タイトル行」のロードとチェック
-            if (!Daldetia.IsValidRow(Conversions.ToString(_sysSheet.Cells[4, 4].Value)))
+            if (!Common.IsValidRow(Conversions.ToString(_sysSheet.Cells[4, 4].Value)))
             {
                 Interaction.MsgBox("「タイトル行」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[4, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 this.selectWorksheetAndRange(_sysSheet, 4L, 4);
                 return false;
             }
             // 「送信判定列」正しい列が設定されているか
-            if (!Daldetia.IsValidColumn(Conversions.ToString(_sysSheet.Cells[5, 4].Value)))
+            if (!Common.IsValidColumn(Conversions.ToString(_sysSheet.Cells[5, 4].Value)))
             {
                 Interaction.MsgBox("「送信判定列」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[5, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 this.selectWorksheetAndRange(_sysSheet, 5L, 4);
@@ -949,35 +949,35 @@ namespace ExcelMailAddin
                 return false;
             }
             // 「宛先列」正しい列が設定されているか
-            if (!Daldetia.IsValidColumn(Conversions.ToString(_sysSheet.Cells[7, 4].Value)))
+            if (!Common.IsValidColumn(Conversions.ToString(_sysSheet.Cells[7, 4].Value)))
             {
                 Interaction.MsgBox("「宛先列」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[7, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 this.selectWorksheetAndRange(_sysSheet, 7L, 4);
                 return false;
             }
 
-            if (!Daldetia.IsValidColumn(Conversions.ToString(_sysSheet.Cells[8, 4].Value)))
+            if (!Common.IsValidColumn(Conversions.ToString(_sysSheet.Cells[8, 4].Value)))
             {
                 Interaction.MsgBox("「CC列」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[8, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 this.selectWorksheetAndRange(_sysSheet, 8L, 4);
                 return false;
             }
 
-            if (!Daldetia.IsValidColumn(Conversions.ToString(_sysSheet.Cells[9, 4].Value)))
+            if (!Common.IsValidColumn(Conversions.ToString(_sysSheet.Cells[9, 4].Value)))
             {
                 Interaction.MsgBox("「BCC列」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[9, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 this.selectWorksheetAndRange(_sysSheet, 9L, 4);
                 return false;
             }
             // 「添付ファイル」正しい列が設定されているか
-            if (!Daldetia.IsValidColumn(Conversions.ToString(_sysSheet.Cells[10, 4].Value)))
+            if (!Common.IsValidColumn(Conversions.ToString(_sysSheet.Cells[10, 4].Value)))
             {
                 Interaction.MsgBox("「添付ファイル」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[10, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 this.selectWorksheetAndRange(_sysSheet, 10L, 4);
                 return false;
             }
             // 「圧縮するファイル名」正しい列が設定されているか
-            if (!Daldetia.IsValidColumn(Conversions.ToString(_sysSheet.Cells[12, 4].Value)))
+            if (!Common.IsValidColumn(Conversions.ToString(_sysSheet.Cells[12, 4].Value)))
             {
                 Interaction.MsgBox("「圧縮するファイル名」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[12, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 this.selectWorksheetAndRange(_sysSheet, 12L, 4);
@@ -985,42 +985,42 @@ namespace ExcelMailAddin
             }
             // 「zipのパスワードを指定する」正しい列が設定されているか
             definationSettingSection.PasswordColumn = ColumnNumberConverter.ConvertToNumber(Conversions.ToString(_sysSheet.Cells[14, 4].Value));
-            if (!Daldetia.IsValidColumn(Conversions.ToString(_sysSheet.Cells[14, 4].Value)))
+            if (!Common.IsValidColumn(Conversions.ToString(_sysSheet.Cells[14, 4].Value)))
             {
                 Interaction.MsgBox("「zipの解凍パスワード」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[14, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 this.selectWorksheetAndRange(_sysSheet, 14L, 4);
                 return false;
             }
             // 「メール本文テンプレートの所在が記載された列」
-            if (Operators.ConditionalCompareObjectNotEqual(_sysSheet.Cells[15, 4].Value, "", false) && !Daldetia.IsValidColumn(Conversions.ToString(_sysSheet.Cells[15, 4].Value)))
+            if (Operators.ConditionalCompareObjectNotEqual(_sysSheet.Cells[15, 4].Value, "", false) && !Common.IsValidColumn(Conversions.ToString(_sysSheet.Cells[15, 4].Value)))
             {
                 Interaction.MsgBox("「メール本文テンプレートの所在が記載された列」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[15, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 this.selectWorksheetAndRange(_sysSheet, 15L, 4);
                 return false;
             }
             // 「優先順位」
-            if (!Daldetia.IsValidColumn(Conversions.ToString(_sysSheet.Cells[16, 4].Value)))
+            if (!Common.IsValidColumn(Conversions.ToString(_sysSheet.Cells[16, 4].Value)))
             {
                 Interaction.MsgBox("「優先順位」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[16, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 this.selectWorksheetAndRange(_sysSheet, 16L, 4);
                 return false;
             }
             // 「メール送信結果を記載する列」
-            if (!Daldetia.IsValidColumn(Conversions.ToString(_sysSheet.Cells[17, 4].Value)))
+            if (!Common.IsValidColumn(Conversions.ToString(_sysSheet.Cells[17, 4].Value)))
             {
                 Interaction.MsgBox("「メール送信結果を記載する列」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[17, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 this.selectWorksheetAndRange(_sysSheet, 17L, 4);
                 return false;
             }
 
-            if (!Daldetia.IsValidColumn(Conversions.ToString(_sysSheet.Cells[18, 4].Value)))
+            if (!Common.IsValidColumn(Conversions.ToString(_sysSheet.Cells[18, 4].Value)))
             {
                 Interaction.MsgBox("「開封確認のメールアドレスが記載された列（送信受信確認）」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[18, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 this.selectWorksheetAndRange(_sysSheet, 18L, 4);
                 return false;
             }
             // 「エラー発生理由を指定する列」
-            if (!Daldetia.IsValidColumn(Conversions.ToString(_sysSheet.Cells[21, 4].Value)))
+            if (!Common.IsValidColumn(Conversions.ToString(_sysSheet.Cells[21, 4].Value)))
             {
                 Interaction.MsgBox("「エラー発生理由を指定する列」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[21, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 this.selectWorksheetAndRange(_sysSheet, 21L, 4);
@@ -1028,7 +1028,7 @@ namespace ExcelMailAddin
             }
             // 送信SUCCESS判定列
             definationSettingSection.ReplyToColumn = ColumnNumberConverter.ConvertToNumber(Conversions.ToString(_sysSheet.Cells[23, 4].Value));
-            if (!Daldetia.IsValidColumn(Conversions.ToString(_sysSheet.Cells[23, 4].Value)))
+            if (!Common.IsValidColumn(Conversions.ToString(_sysSheet.Cells[23, 4].Value)))
             {
                 Interaction.MsgBox("「送信SUCCESS判定項目名」に入力された値が間違っています。確認して正しい値を入力してください。" + Environment.NewLine + "入力値：" + _sysSheet.Cells[23, 4].Value + Environment.NewLine + "※注意：入力値は A～XFD までの英大文字のみ有効です。", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 this.selectWorksheetAndRange(_sysSheet, 23L, 4);
@@ -1301,7 +1301,7 @@ namespace ExcelMailAddin
             }
             catch (Exception ex)
             {
-                Daldetia.ShowMessage("", ex, true);
+                Common.ShowMessage("", ex, true);
             }
         }
     }

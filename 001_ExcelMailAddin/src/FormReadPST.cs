@@ -620,7 +620,7 @@ namespace ExcelMailAddin
                 OutputOpinions.needAttachments = CheckBoxAttatchments.Checked;
                 OutputOpinions.needReceivedTime = CheckBoxReceivedTime.Checked;
                 OutputOpinions.needRecipients = CheckBoxRecipients.Checked;
-                Daldetia.IsCanceled = false;
+                Common.IsCanceled = false;
 
                 var outlookApp = new NetOffice.OutlookApi.Application();
                 NameSpace session = outlookApp.GetNamespace("MAPI");
@@ -634,7 +634,7 @@ namespace ExcelMailAddin
                     fileCountall += folder.Items.Count;
                 }
 
-                wstemp = Daldetia.ExcelApp.ActiveWorkbook.Worksheets.Add();
+                wstemp = Common.ExcelApp.ActiveWorkbook.Worksheets.Add();
                 WstempName = System.IO.Path.GetFileNameWithoutExtension(TextBoxPSTFilePath.Text);
                 wstemp.Name = WstempName;
                 var titles = new System.Collections.Generic.List<string>();
@@ -658,7 +658,7 @@ namespace ExcelMailAddin
                     foreach (object item in folder.Items)
                     {
                         System.Windows.Forms.Application.DoEvents();
-                        if (Daldetia.IsCanceled)
+                        if (Common.IsCanceled)
                         {
                             return;
                         }
@@ -676,7 +676,7 @@ namespace ExcelMailAddin
             }
             catch (Exception ex)
             {
-                Interaction.MsgBox(Daldetia.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.AppTitle);
+                Interaction.MsgBox(Common.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.AppTitle);
             }
         }
 
@@ -710,7 +710,7 @@ namespace ExcelMailAddin
             if (OutputOpinions.needTo) values.Add(extract.ToAddress);
             if (OutputOpinions.needCC) values.Add(extract.CCAddress);
             if (OutputOpinions.needBCC) values.Add(extract.BCCAddress);
-            if (OutputOpinions.needRecipients) values.Add(string.Join(Daldetia.MAIL_ADDRESS_SPLIT, extract.RecipientAddresses));
+            if (OutputOpinions.needRecipients) values.Add(string.Join(Common.MAIL_ADDRESS_SPLIT, extract.RecipientAddresses));
             if (OutputOpinions.needSubject) values.Add(extract.Subject);
             if (OutputOpinions.needBody) values.Add(extract.Body);
             if (OutputOpinions.needAttachments) values.Add(extract.Attachments);
@@ -795,13 +795,13 @@ namespace ExcelMailAddin
             }
             catch (Exception ex)
             {
-                Interaction.MsgBox(Daldetia.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.AppTitle);
+                Interaction.MsgBox(Common.GetExcelException(ex).Message, MsgBoxStyle.Critical, AppInfo.AccountIcons.AppTitle);
             }
         }
 
         private void Button3_Click(object sender, EventArgs e)
         {
-            Daldetia.IsCanceled = true;
+            Common.IsCanceled = true;
         }
 
         private void ReleaseObject(object obj)
@@ -859,13 +859,13 @@ namespace ExcelMailAddin
         {
             if (e.KeyCode == Keys.Escape)
             {
-                Daldetia.IsCanceled = true;
+                Common.IsCanceled = true;
             }
         }
 
         private void ToolStripStatusLabelStop_Click(object sender, EventArgs e)
         {
-            Daldetia.IsCanceled = true;
+            Common.IsCanceled = true;
         }
 
         private void LinkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -878,7 +878,7 @@ namespace ExcelMailAddin
             }
             catch (Exception ex)
             {
-                Daldetia.ShowMessage("", ex, true);
+                Common.ShowMessage("", ex, true);
             }
         }
     }

@@ -622,7 +622,7 @@ namespace ExcelMailAddin
 			LicenseValidation.MachineCodeGenerator generator = new LicenseValidation.MachineCodeGenerator();
 			long serial = generator.ComputeMachineCode();
 			txtSerial.Text = Conversions.ToString(serial);
-			txtEnterpriseId.Text = Daldetia.EnterpriseId;
+			txtEnterpriseId.Text = Common.EnterpriseId;
 			var key = Registry.CurrentUser.OpenSubKey(kV + kP, true);
 			txtKey.Text = Conversions.ToString(key.GetValue(StringResources.ResourceLookup.lnfZkZe0Ch(21622)));
 			key.Close();
@@ -647,8 +647,8 @@ namespace ExcelMailAddin
 		private void LinkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			Process process = new Process();
-			process.StartInfo.FileName = Daldetia.GetDefaultBrowser();
-			process.StartInfo.Arguments = string.Format(StringResources.ResourceLookup.lnfZkZe0Ch(32696), Daldetia.EnterpriseId, txtSerial.Text, StringResources.ResourceLookup.lnfZkZe0Ch(32856), StringResources.ResourceLookup.lnfZkZe0Ch(30944));
+			process.StartInfo.FileName = Common.GetDefaultBrowser();
+			process.StartInfo.Arguments = string.Format(StringResources.ResourceLookup.lnfZkZe0Ch(32696), Common.EnterpriseId, txtSerial.Text, StringResources.ResourceLookup.lnfZkZe0Ch(32856), StringResources.ResourceLookup.lnfZkZe0Ch(30944));
 			process.Start();
 			process.Close();
 			process.Dispose();

@@ -58,13 +58,13 @@ namespace ExcelMailAddin
             RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(registryBasePath + registrySubKeyName, writable: true);
             txtKey.Text = Conversions.ToString(registryKey.GetValue(StringResources.ResourceLookup.lnfZkZe0Ch(21622)));
             registryKey.Close();
-            txtEnterpriseId.Text = Daldetia.EnterpriseId;
+            txtEnterpriseId.Text = Common.EnterpriseId;
             string location = Assembly.GetExecutingAssembly().Location;
             string directoryName = global::System.IO.Path.GetDirectoryName(location);
             if (global::System.IO.File.Exists(global::System.IO.Path.Combine(directoryName, StringResources.ResourceLookup.lnfZkZe0Ch(300))))
             {
                 txtEnterpriseId.Text = global::System.IO.File.ReadAllText(global::System.IO.Path.Combine(directoryName, StringResources.ResourceLookup.lnfZkZe0Ch(300)));
-                Daldetia.EnterpriseId = txtEnterpriseId.Text;
+                Common.EnterpriseId = txtEnterpriseId.Text;
             }
             txtLicenseMail.Text = txtLicenseMail.Text + StringResources.ResourceLookup.lnfZkZe0Ch(33108) + txtEnterpriseId.Text + StringResources.ResourceLookup.lnfZkZe0Ch(33142);
             txtLicenseMail.Text = txtLicenseMail.Text + StringResources.ResourceLookup.lnfZkZe0Ch(33158) + txtSerial.Text + StringResources.ResourceLookup.lnfZkZe0Ch(33188) + StringResources.ResourceLookup.lnfZkZe0Ch(33204);
@@ -95,8 +95,8 @@ namespace ExcelMailAddin
         private void LinkLabel1_LinkClicked(object e, LinkLabelLinkClickedEventArgs o)
         {
             Process process = new Process();
-            process.StartInfo.FileName = Daldetia.GetDefaultBrowser();
-            process.StartInfo.Arguments = string.Format(StringResources.ResourceLookup.lnfZkZe0Ch(32696), Uri.EscapeDataString(Daldetia.EnterpriseId ?? ""), Uri.EscapeDataString(txtSerial.Text ?? ""), StringResources.ResourceLookup.lnfZkZe0Ch(32856), StringResources.ResourceLookup.lnfZkZe0Ch(30944));
+            process.StartInfo.FileName = Common.GetDefaultBrowser();
+            process.StartInfo.Arguments = string.Format(StringResources.ResourceLookup.lnfZkZe0Ch(32696), Uri.EscapeDataString(Common.EnterpriseId ?? ""), Uri.EscapeDataString(txtSerial.Text ?? ""), StringResources.ResourceLookup.lnfZkZe0Ch(32856), StringResources.ResourceLookup.lnfZkZe0Ch(30944));
             process.Start();
             process.Close();
             process.Dispose();

@@ -646,10 +646,10 @@ namespace ExcelMailAddin
         private void FormSaveCurrentFile_Load(object sender, EventArgs e)
         {
             LabelMessage.Text = "";
-            addresslistFolderLink.Text = Path.Combine(Daldetia.ShareFolder, "AddressLists");
-            infolistFolderLink.Text = Path.Combine(Daldetia.ShareFolder, "InfoLists");
-            documentFolderLink.Text = Path.Combine(Daldetia.ShareFolder, "Documents");
-            accountingsFolderLink.Text = Path.Combine(Daldetia.ShareFolder, "Accountings");
+            addresslistFolderLink.Text = Path.Combine(Common.ShareFolder, "AddressLists");
+            infolistFolderLink.Text = Path.Combine(Common.ShareFolder, "InfoLists");
+            documentFolderLink.Text = Path.Combine(Common.ShareFolder, "Documents");
+            accountingsFolderLink.Text = Path.Combine(Common.ShareFolder, "Accountings");
         }
 
         private void ButtonOK_Click(object sender, EventArgs e)
@@ -657,7 +657,7 @@ namespace ExcelMailAddin
             try
             {
                 LabelMessage.Text = "";
-                NetOffice.ExcelApi.Workbook activeWorkbook = Daldetia.ExcelApp.ActiveWorkbook;
+                NetOffice.ExcelApi.Workbook activeWorkbook = Common.ExcelApp.ActiveWorkbook;
                 if (RadioButtonSendingList.Checked)
                 {
                     bool hasAddressSheet = false;
@@ -679,7 +679,7 @@ namespace ExcelMailAddin
                     {
                         if (Microsoft.VisualBasic.Interaction.MsgBox("این فایل در قالب لیست آدرس دهی نیست. آیا برگه های آن به قالب استاندارد منتقل شود؟", Microsoft.VisualBasic.MsgBoxStyle.Question | Microsoft.VisualBasic.MsgBoxStyle.YesNo, AppInfo.AccountIcons.GetTitle()) == Microsoft.VisualBasic.MsgBoxResult.Yes)
                         {
-                            NetOffice.ExcelApi.Workbook template = Daldetia.ExcelApp.Workbooks.Open(Path.Combine(Path.Combine(Daldetia.DllFolder, "Templates"), "AddressListTemplate.xlsx"));
+                            NetOffice.ExcelApi.Workbook template = Common.ExcelApp.Workbooks.Open(Path.Combine(Path.Combine(Common.DllFolder, "Templates"), "AddressListTemplate.xlsx"));
                             try
                             {
                                 activeWorkbook.Worksheets.Copy(template.Sheets[1]);
@@ -717,7 +717,7 @@ namespace ExcelMailAddin
             }
             catch (Exception ex)
             {
-                LabelMessage.Text = "خطا در بایگانی: " + Daldetia.GetExcelException(ex).Message;
+                LabelMessage.Text = "خطا در بایگانی: " + Common.GetExcelException(ex).Message;
             }
         }
 
@@ -762,7 +762,7 @@ namespace ExcelMailAddin
             }
             catch (Exception ex)
             {
-                Daldetia.ShowMessage("", ex, true);
+                Common.ShowMessage("", ex, true);
             }
         }
     }

@@ -1048,7 +1048,7 @@ namespace ExcelMailAddin
 			flgLoaded = true;
 			declarationUpdateFlg = false;
 			declarationAddNewFlg = false;
-			newConfigSection = Daldetia.Config.GetSectionGroup("UserSettingGroup");
+			newConfigSection = Common.Config.GetSectionGroup("UserSettingGroup");
 			flgComboboxLoading = false;
 			InitializeComponent();
 			flgComboboxLoading = true;
@@ -1057,14 +1057,14 @@ namespace ExcelMailAddin
 				if (newConfigSection == null)
 				{
 					newConfigSection = new TemplateSettingSectionGroup();
-					Daldetia.Config.SectionGroups.Add("UserSettingGroup", newConfigSection);
+					Common.Config.SectionGroups.Add("UserSettingGroup", newConfigSection);
 					newConfigSection.ForceDeclaration(true);
-					Daldetia.Config.Save(ConfigurationSaveMode.Full);
+					Common.Config.Save(ConfigurationSaveMode.Full);
 					ExeConfigurationFileMap userConfigFile = new ExeConfigurationFileMap();
-					userConfigFile.ExeConfigFilename = Daldetia.Config.FilePath;
-					Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
-					Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(userConfigFile, ConfigurationUserLevel.None);
-					newConfigSection = Daldetia.Config.GetSectionGroup("UserSettingGroup");
+					userConfigFile.ExeConfigFilename = Common.Config.FilePath;
+					Common.CloseEmptySectionGroups(Common.Config.FilePath);
+					Common.Config = ConfigurationManager.OpenMappedExeConfiguration(userConfigFile, ConfigurationUserLevel.None);
+					newConfigSection = Common.Config.GetSectionGroup("UserSettingGroup");
 				}
 
 				ConfigurationSectionCollection settingSections = newConfigSection.Sections;
@@ -1157,7 +1157,7 @@ namespace ExcelMailAddin
 					return;
 				}
 
-				if (!Daldetia.IsValidColumn(txtObjectColumn.Text.Trim()))
+				if (!Common.IsValidColumn(txtObjectColumn.Text.Trim()))
 				{
 					Interaction.MsgBox("差し止みデータ対象列には、正しいExcel列記号を入力してください", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
 					txtObjectColumn.Focus();
@@ -1231,7 +1231,7 @@ namespace ExcelMailAddin
 						//新規登録
 						newConfigSection.Sections.Add(txtTemplateName.Text.Trim(), Setting);
 						Setting.SectionInformation.ForceSave = true;
-						Daldetia.Config.Save();
+						Common.Config.Save();
 
 						//プルダウンにも新規追加
 						var intIndex = ComboBoxTemplate.Items.Add(txtTemplateName.Text.Trim());
@@ -1244,19 +1244,19 @@ namespace ExcelMailAddin
 					}
 					else
 					{
-						Daldetia.Config.Save();
+						Common.Config.Save();
 					}
 
 					//追加した設定を反映
 					ExeConfigurationFileMap userConfigFile = new ExeConfigurationFileMap();
-					userConfigFile.ExeConfigFilename = Daldetia.Config.FilePath;
-					Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
-					Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(userConfigFile, ConfigurationUserLevel.None);
-					newConfigSection = Daldetia.Config.GetSectionGroup("UserSettingGroup");
+					userConfigFile.ExeConfigFilename = Common.Config.FilePath;
+					Common.CloseEmptySectionGroups(Common.Config.FilePath);
+					Common.Config = ConfigurationManager.OpenMappedExeConfiguration(userConfigFile, ConfigurationUserLevel.None);
+					newConfigSection = Common.Config.GetSectionGroup("UserSettingGroup");
 				}
 				catch (Exception)
 				{
-					Interaction.MsgBox("アプリケーション使用設定情報の保存場所に権限がなく値の保存ができません:" + Environment.NewLine + Daldetia.DllFolder + " フォルダの書き込み権限を設定してください", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
+					Interaction.MsgBox("アプリケーション使用設定情報の保存場所に権限がなく値の保存ができません:" + Environment.NewLine + Common.DllFolder + " フォルダの書き込み権限を設定してください", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
 					return;
 				}
 
@@ -1293,20 +1293,20 @@ namespace ExcelMailAddin
 					//カレントから削除
 					newConfigSection.Sections.Remove(ComboBoxTemplate.Text);
 					//現在設定値削除
-					Daldetia.Config.Save(ConfigurationSaveMode.Minimal);
-					Daldetia.RemoveSavedSection("UserSettingGroup", ComboBoxTemplate.Text);
+					Common.Config.Save(ConfigurationSaveMode.Minimal);
+					Common.RemoveSavedSection("UserSettingGroup", ComboBoxTemplate.Text);
 					ComboBoxTemplate.Items.Remove(ComboBoxTemplate.SelectedItem);
 
 					ExeConfigurationFileMap userConfigFile = new ExeConfigurationFileMap();
-					userConfigFile.ExeConfigFilename = Daldetia.Config.FilePath;
-					Daldetia.CloseEmptySectionGroups(Daldetia.Config.FilePath);
-					Daldetia.Config = ConfigurationManager.OpenMappedExeConfiguration(userConfigFile, ConfigurationUserLevel.None);
-					newConfigSection = Daldetia.Config.GetSectionGroup("UserSettingGroup");
+					userConfigFile.ExeConfigFilename = Common.Config.FilePath;
+					Common.CloseEmptySectionGroups(Common.Config.FilePath);
+					Common.Config = ConfigurationManager.OpenMappedExeConfiguration(userConfigFile, ConfigurationUserLevel.None);
+					newConfigSection = Common.Config.GetSectionGroup("UserSettingGroup");
 
 					if (ComboBoxTemplate.Items.Count > 0)
 					{
 						ComboBoxTemplate.SelectedIndex = 0;
-						Setting = Daldetia.Config.GetSectionGroup("UserSettingGroup").Sections.Get(ComboBoxTemplate.Text) as TemplateSettingSection;
+						Setting = Common.Config.GetSectionGroup("UserSettingGroup").Sections.Get(ComboBoxTemplate.Text) as TemplateSettingSection;
 						SetSettingValues(Setting);
 					}
 					else
@@ -1403,7 +1403,7 @@ namespace ExcelMailAddin
 
 				if (txtObjectColumn.Text.Trim() != "")
 				{
-					if (!Daldetia.IsValidColumn(txtObjectColumn.Text.Trim()))
+					if (!Common.IsValidColumn(txtObjectColumn.Text.Trim()))
 					{
 						Interaction.MsgBox("差し止みデータ対象列には、正しいExcel列記号を入力してください", MsgBoxStyle.Critical, AppInfo.AccountIcons.GetTitle());
 						txtObjectColumn.Focus();
@@ -1435,7 +1435,7 @@ namespace ExcelMailAddin
 					txtChangeLinesNumber.Text = "1";
 				}
 
-				Excel.Worksheet objExcelActiveSheet = (Excel.Worksheet)Daldetia.ExcelApp.ActiveWorkbook.ActiveSheet;
+				Excel.Worksheet objExcelActiveSheet = (Excel.Worksheet)Common.ExcelApp.ActiveWorkbook.ActiveSheet;
 				bool flgValidReplaceParams = false;
 
 				long I;
@@ -1583,7 +1583,7 @@ namespace ExcelMailAddin
 			}
 			catch (Exception ex)
 			{
-				Daldetia.ShowMessage("", ex, true);
+				Common.ShowMessage("", ex, true);
 			}
 		}
 	}

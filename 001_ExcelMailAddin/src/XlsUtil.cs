@@ -72,7 +72,7 @@ namespace ExcelMailAddin
 			} else {
 				functionReturnValue = r1;
 				if (r2 != null) {
-					functionReturnValue = Daldetia.ExcelApp.Union(r1, r2);
+					functionReturnValue = Common.ExcelApp.Union(r1, r2);
 				}
 			}
 
@@ -98,7 +98,7 @@ namespace ExcelMailAddin
 			if (r2 == null) {
 				functionReturnValue = r1;
 			} else {
-				functionReturnValue = Daldetia.ExcelApp.Union(r1, r2);
+				functionReturnValue = Common.ExcelApp.Union(r1, r2);
 			}
 			return functionReturnValue;
 		}

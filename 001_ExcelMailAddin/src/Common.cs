@@ -4,7 +4,7 @@ using ExcelMail.Helper;
 
 namespace ExcelMailAddin
 {
-    public class Daldetia
+    public class Common
     {
         
        
@@ -51,13 +51,13 @@ namespace ExcelMailAddin
                 long lCount;
     
 
-                if (Convert.ToDouble(Daldetia.ExcelApp.Version) <= 11)
+                if (Convert.ToDouble(Common.ExcelApp.Version) <= 11)
                 {
                     lCount = 256;
                 }
                 else
                 {
-                    lCount = Convert.ToInt64(Daldetia.ExcelApp.Columns.CountLarge);
+                    lCount = Convert.ToInt64(Common.ExcelApp.Columns.CountLarge);
                 }
 
                 if (Microsoft.VisualBasic.Information.IsNumeric(sCol))
@@ -85,13 +85,13 @@ namespace ExcelMailAddin
                 long lCount;
                 
 
-                if (Convert.ToDouble(Daldetia.ExcelApp.Version) <= 11)
+                if (Convert.ToDouble(Common.ExcelApp.Version) <= 11)
                 {
                     lCount = 65536;
                 }
                 else
                 {
-                    lCount = Convert.ToInt64(Daldetia.ExcelApp.Rows.CountLarge);
+                    lCount = Convert.ToInt64(Common.ExcelApp.Rows.CountLarge);
                 }
                 //裸用Rows.Count的话,如果数量超过Integer的最大数.如Excel 2010 16W .就会出错,改为Rows.CountLarge解决
                 int iRow = checked((int)Microsoft.VisualBasic.CompilerServices.Conversions.ToLong(sRow));
@@ -193,11 +193,11 @@ namespace ExcelMailAddin
             {
                 if (needShowStack)
                 {
-                    Microsoft.VisualBasic.Interaction.MsgBox(ex.Message + "\r\n" + Daldetia.GetExcelException(ex).Message + "\r\n" + ex.StackTrace, Microsoft.VisualBasic.MsgBoxStyle.Critical, AppInfo.AccountIcons.GetApplicationVersion());
+                    Microsoft.VisualBasic.Interaction.MsgBox(ex.Message + "\r\n" + Common.GetExcelException(ex).Message + "\r\n" + ex.StackTrace, Microsoft.VisualBasic.MsgBoxStyle.Critical, AppInfo.AccountIcons.GetApplicationVersion());
                 }
                 else
                 {
-                    Microsoft.VisualBasic.Interaction.MsgBox(ex.Message + "\r\n" + Daldetia.GetExcelException(ex).Message, Microsoft.VisualBasic.MsgBoxStyle.Critical, AppInfo.AccountIcons.GetApplicationVersion());
+                    Microsoft.VisualBasic.Interaction.MsgBox(ex.Message + "\r\n" + Common.GetExcelException(ex).Message, Microsoft.VisualBasic.MsgBoxStyle.Critical, AppInfo.AccountIcons.GetApplicationVersion());
 
 
                 }
@@ -206,11 +206,11 @@ namespace ExcelMailAddin
             {
                 if (needShowStack)
                 {
-                    Microsoft.VisualBasic.Interaction.MsgBox(message + ex.Message + "\r\n" + Daldetia.GetExcelException(ex).Message + "\r\n" + ex.StackTrace, Microsoft.VisualBasic.MsgBoxStyle.Critical, AppInfo.AccountIcons.GetApplicationVersion());
+                    Microsoft.VisualBasic.Interaction.MsgBox(message + ex.Message + "\r\n" + Common.GetExcelException(ex).Message + "\r\n" + ex.StackTrace, Microsoft.VisualBasic.MsgBoxStyle.Critical, AppInfo.AccountIcons.GetApplicationVersion());
                 }
                 else
                 {
-                    Microsoft.VisualBasic.Interaction.MsgBox(message + ex.Message + "\r\n" + Daldetia.GetExcelException(ex).Message, Microsoft.VisualBasic.MsgBoxStyle.Critical, AppInfo.AccountIcons.GetApplicationVersion());
+                    Microsoft.VisualBasic.Interaction.MsgBox(message + ex.Message + "\r\n" + Common.GetExcelException(ex).Message, Microsoft.VisualBasic.MsgBoxStyle.Critical, AppInfo.AccountIcons.GetApplicationVersion());
 
 
                 }
