@@ -86,7 +86,7 @@ namespace ExcelMailAddin
         /// <summary>
         /// 共有フォルダ内ファイルの通し番号
         /// </summary>
-        private int pstFileCount = 1;
+        private int fileCount = 1;
 
         /// <summary>
         /// 共有フォルダ内フォルダのカウンタ
@@ -624,7 +624,7 @@ namespace ExcelMailAddin
                         rbtnVersion_Click(control);
                         return;
                     case (rbbtnRibbonRegister):
-                        rbtnVersion_Register(control);
+                        rbtnRegister_Click(control);
                         return;
                     case (rbbtnRibbonSentOutBox):
                         rbbtnReloadOutBox_Click(control);
@@ -686,7 +686,7 @@ namespace ExcelMailAddin
         /// ユーザ登録画面起動
         /// </summary>
         /// <param name="e"></param>
-        private void rbtnVersion_Register(IRibbonControl e)
+        private void rbtnRegister_Click(IRibbonControl e)
         {
             if ("".Equals(Common.EnterpriseId))
             {
@@ -1219,11 +1219,11 @@ namespace ExcelMailAddin
             {
                 if (!Path.GetFileNameWithoutExtension(name).StartsWith(Common.MY_SAMPLE_SHEET_FILE_NAME_HEADER))
                 {
-                    temp.Append("<button id=\"" + controlId + "File" + pstFileCount
+                    temp.Append("<button id=\"" + controlId + "File" + fileCount
                         + "\" label=\"" + SpecialCharacterReplacer.replaceXmlNonPermit(Path.GetFileNameWithoutExtension(name))
                         + "\" tag=\"" + SpecialCharacterReplacer.replaceXmlNonPermit(name)
                         + "\" getImage=\"GetDynamicImage\" getSupertip=\"GetDynamicSupertip\" onAction=\"OnDynamicAction\" />");
-                    pstFileCount++;
+                    fileCount++;
                 }
             }
             

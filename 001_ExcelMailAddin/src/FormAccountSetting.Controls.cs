@@ -110,7 +110,7 @@ namespace ExcelMailAddin
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
         [SpecialName]
         [DebuggerNonUserCode]
-        internal virtual void SetToolTip2(ToolTip WithEventsValue)
+        internal virtual void SetToolTip(ToolTip WithEventsValue)
         {
             this.toolTipHelp = WithEventsValue;
         }

@@ -11,7 +11,7 @@ namespace ExcelMailAddin
 {
     public partial class FormAccountSetting : System.Windows.Forms.Form
     {
-        private void SaveAccount(object e, System.EventArgs o)
+        private void SaveAccount(object sender, System.EventArgs e)
         {
             try
             {
@@ -221,22 +221,22 @@ namespace ExcelMailAddin
             }
         }
 
-        private void UpdateTimeoutLabel(System.Object e, System.EventArgs o)
+        private void UpdateTimeoutLabel(object sender, System.EventArgs e)
         {
             LabelTimeout.Text = Conversions.ToString(TrackBarTimeout.Value);
         }
 
-        private void UpdateSendWaitingTimeLabel(System.Object e, System.EventArgs o)
+        private void UpdateSendWaitingTimeLabel(object sender, System.EventArgs e)
         {
             LabelSendWaitingTime.Text = Conversions.ToString(TrackBarSendWaitingTime.Value);
         }
 
-        private void CancelAndClose(System.Object e, System.EventArgs o)
+        private void CancelAndClose(object sender, System.EventArgs e)
         {
             Close();
         }
 
-        private void LoadSelectedAccount(System.Object e, System.EventArgs o)
+        private void LoadSelectedAccount(object sender, System.EventArgs e)
         {
             try
             {
@@ -260,11 +260,11 @@ namespace ExcelMailAddin
                     return;
                 }
 
-                if (IsAccountUnchanged(currentAccount) == true & isDirty == false)
+                if (IsAccountChanged(currentAccount) == true & isDirty == false)
                 {
                     if (MessageBox.Show(Resources.FormAccountSetting_Resources_21, AppInfo.AccountIcons.GetTitle(), MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        SaveAccount(e, o);
+                        SaveAccount(sender, e);
                         if (isAccountListLoaded == false)
                         {
                             ListViewAccounts.Items[Conversions.ToInteger(TextBoxListViewIndex.Text)].Selected = true;
@@ -302,7 +302,7 @@ namespace ExcelMailAddin
             }
         }
 
-        private bool IsAccountUnchanged(AccountSettingSection Section)
+        private bool IsAccountChanged(AccountSettingSection Section)
         {
             if ((Section == null))
             {
@@ -317,7 +317,7 @@ namespace ExcelMailAddin
             return true;
         }
 
-        private void DeleteAccount(System.Object e, System.EventArgs o)
+        private void DeleteAccount(object sender, System.EventArgs e)
         {
             try
             {
@@ -364,7 +364,7 @@ namespace ExcelMailAddin
                             currentAccount = null;
                         }
 
-                        LoadSelectedAccount(e, o);
+                        LoadSelectedAccount(sender, e);
                     }
                     catch (ConfigurationErrorsException ex)
                     {

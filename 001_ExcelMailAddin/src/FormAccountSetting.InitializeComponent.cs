@@ -74,7 +74,7 @@ namespace ExcelMailAddin
 			this.FlowLayoutPanel10 = new System.Windows.Forms.FlowLayoutPanel();
 			this.ButtonSelectShareFolder = new System.Windows.Forms.Button();
 			this.TextBoxListsPath = new System.Windows.Forms.TextBox();
-			this.SetToolTip2(new System.Windows.Forms.ToolTip(this.components));
+			this.SetToolTip(new System.Windows.Forms.ToolTip(this.components));
 			this.SetFolderBrowserDialog(new System.Windows.Forms.FolderBrowserDialog());
 			((System.ComponentModel.ISupportInitialize)this.SplitContainerSettings).BeginInit();
 			this.SplitContainerSettings.Panel1.SuspendLayout();

@@ -152,7 +152,7 @@ namespace ExcelMailAddin
                     }
                 }
                 isAccountListChanged = true;
-                if (IsAccountUnchanged(currentAccount) && Microsoft.VisualBasic.Interaction.MsgBox(StringResources.ResourceLookup.lnfZkZe0Ch(21918), Microsoft.VisualBasic.MsgBoxStyle.YesNo, AppInfo.AccountIcons.BhSmFB5wcK()) == Microsoft.VisualBasic.MsgBoxResult.Yes)
+                if (IsAccountChanged(currentAccount) && Microsoft.VisualBasic.Interaction.MsgBox(StringResources.ResourceLookup.lnfZkZe0Ch(21918), Microsoft.VisualBasic.MsgBoxStyle.YesNo, AppInfo.AccountIcons.BhSmFB5wcK()) == Microsoft.VisualBasic.MsgBoxResult.Yes)
                 {
                     SaveAccount(RuntimeHelpers.GetObjectValue(sender), e);
                     if (!isAccountListLoaded)

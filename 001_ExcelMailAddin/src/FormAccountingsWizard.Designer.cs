@@ -156,7 +156,7 @@ namespace ExcelMailAddin {
             this.Label7 = new System.Windows.Forms.Label();
             this.ListBoxColsSheet = new System.Windows.Forms.ListView();
             this.Value = new System.Windows.Forms.ColumnHeader();
-            this.SetEventColumnHeader(new System.Windows.Forms.ColumnHeader());
+            this.SetColumnType(new System.Windows.Forms.ColumnHeader());
             this.TableLayoutPanel11 = new System.Windows.Forms.TableLayoutPanel();
             this.CommandButtonAddSheet = new System.Windows.Forms.Button();
             this.CommandButtonRemoveSheet = new System.Windows.Forms.Button();
@@ -756,7 +756,7 @@ namespace ExcelMailAddin {
             this.Label7.TabIndex = 27;
             this.Label7.Text = "設定されているワード一覧";
             this.ListBoxColsSheet.Columns.AddRange(
-                new System.Windows.Forms.ColumnHeader[2] { this.Value, this.GetEventColumnHeader() });
+                new System.Windows.Forms.ColumnHeader[2] { this.Value, this.GetColumnType() });
             this.ListBoxColsSheet.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ListBoxColsSheet.Location = new System.Drawing.Point(2, 42);
             this.ListBoxColsSheet.Margin = new System.Windows.Forms.Padding(2);
@@ -768,8 +768,8 @@ namespace ExcelMailAddin {
             this.ListBoxColsSheet.View = System.Windows.Forms.View.Details;
             this.Value.Text = "定数・列";
             this.Value.Width = 124;
-            this.GetEventColumnHeader().Text = "タイプ";
-            this.GetEventColumnHeader().Width = 117;
+            this.GetColumnType().Text = "タイプ";
+            this.GetColumnType().Width = 117;
             this.TableLayoutPanel11.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.TableLayoutPanel11.ColumnCount = 1;
             this.TableLayoutPanel11.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100f));

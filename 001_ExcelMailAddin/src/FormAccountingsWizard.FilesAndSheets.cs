@@ -143,7 +143,7 @@ namespace ExcelMailAddin
 			}
 		}
 
-		private void OnFormLoad(object sender, EventArgs e)
+		private void ListBoxCols_SelectedIndexChanged(object sender, EventArgs e)
 		{
 		}
 

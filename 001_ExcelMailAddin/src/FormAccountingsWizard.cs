@@ -34,7 +34,7 @@ namespace ExcelMailAddin
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler handler = OnFormLoad;
+                EventHandler handler = ListBoxCols_SelectedIndexChanged;
                 if (listBoxCols != null)
                 {
                     listBoxCols.SelectedIndexChanged -= handler;
@@ -110,13 +110,13 @@ namespace ExcelMailAddin
             set { columnValue = value; }
         }
 
-        internal virtual ColumnHeader GetEventColumnHeader()
+        internal virtual ColumnHeader GetColumnType()
         {
             return columnType;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetEventColumnHeader(ColumnHeader withEventsValue)
+        internal virtual void SetColumnType(ColumnHeader withEventsValue)
         {
             columnType = withEventsValue;
         }

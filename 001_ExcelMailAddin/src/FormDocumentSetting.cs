@@ -60,7 +60,7 @@ namespace ExcelMailAddin
 					var _lv1item = new ListViewItem(NameAndType);
 					ListViewDocuments.Items.Add(_lv1item);
 					if (!FirstIndex) {
-						VB6ListViewSelectedItemChange(documentSettingSection);
+						LoadDocumentSettings(documentSettingSection);
 						section = documentSettingSection;
 						TextBoxListViewIndex.Text = (ListViewDocuments.Items.Count - 1).ToString();
 						ListViewDocuments.Items[Convert.ToInt32(TextBoxListViewIndex.Text)].Selected = true;
@@ -94,7 +94,7 @@ namespace ExcelMailAddin
 
 			SplitContainerSettings.Panel2.Visible = true;
 
-			VB6ListViewSelectedItemChange(newSection);
+			LoadDocumentSettings(newSection);
 			ListViewDocuments.Items.Add("").SubItems.Add("");
 			ListViewDocuments.Items[ListViewDocuments.Items.Count - 1].Selected = true;
 			ListViewDocuments.Select();
@@ -207,7 +207,7 @@ namespace ExcelMailAddin
 							documentSettingSection = documentSectionGroup.Sections.Get(ListViewDocuments.SelectedItems[0].Text) as DocumentSettingSection;
 
 							if (documentSettingSection != null) {
-								VB6ListViewSelectedItemChange(documentSettingSection);
+								LoadDocumentSettings(documentSettingSection);
 								isAddingNew = false;
 								isDeleted = false;
 							}
@@ -263,7 +263,7 @@ namespace ExcelMailAddin
 						ListViewDocuments.Items[ListViewDocuments.Items.Count - 1].Selected = true;
 						documentSettingSection = Common.Config.GetSectionGroup("ロケットドキュメント").Sections.Get(ListViewDocuments.SelectedItems[0].SubItems[0].Text) as DocumentSettingSection;
 						TextBoxListViewIndex.Text = (ListViewDocuments.Items.Count - 1).ToString();
-						VB6ListViewSelectedItemChange(documentSettingSection);
+						LoadDocumentSettings(documentSettingSection);
 					} else {
 						SplitContainerSettings.Panel2.Visible = false;
 						ButtonDeleteDocument.Enabled = false;
@@ -277,7 +277,7 @@ namespace ExcelMailAddin
 			}
 		}
 
-		private void VB6ListViewSelectedItemChange(DocumentSettingSection section)
+		private void LoadDocumentSettings(DocumentSettingSection section)
 		{
 			if (section != null) {
 				RadioButtonTypeFile.Checked = section.TypeFile;

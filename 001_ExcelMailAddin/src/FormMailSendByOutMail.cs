@@ -653,7 +653,7 @@ namespace ExcelMailAddin
                             var ret = (Worksheet)workbook.Worksheets[definationSettingSection.ContentSheet];
                             if (!checkCommonAttatchmentFile(ret))
                                 return false;
-                            if (!checkMailAddress(Conversions.ToString(ret.Cells[definationSettingSection.CommonAttatchmentRow, definationSettingSection.CommonAttatchmentColumn].Value), ref _onlyAttatchmentColumnCountErrorMail))
+                            if (!checkFilesExist(Conversions.ToString(ret.Cells[definationSettingSection.CommonAttatchmentRow, definationSettingSection.CommonAttatchmentColumn].Value), ref _onlyAttatchmentColumnCountErrorMail))
                             {
                                 Interaction.MsgBox("共通添付ファイル欄にセットされている添付ファイルが見つかりませんでした。ファイル名には間違いがないかご確認ください。" + Environment.NewLine + "入力シート：" + definationSettingSection.ContentSheet + Environment.NewLine + "ファイル名：" + _onlyAttatchmentColumnCountErrorMail, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                                 ret.Select();
@@ -668,7 +668,7 @@ namespace ExcelMailAddin
                         }
                     }
                     // 個別添付ファイルのチェックを行う
-                    if (definationSettingSection.AttatchmentColumn != 0 && !checkMailAddress(Conversions.ToString(worksheet.Cells[rowRange.Row, definationSettingSection.AttatchmentColumn].Value), ref _onlyAttatchmentColumnCountErrorMail))
+                    if (definationSettingSection.AttatchmentColumn != 0 && !checkFilesExist(Conversions.ToString(worksheet.Cells[rowRange.Row, definationSettingSection.AttatchmentColumn].Value), ref _onlyAttatchmentColumnCountErrorMail))
                     {
                         Interaction.MsgBox("添付ファイル欄にセットされている添付ファイルが見つかりませんでした。ファイル名には間違いがないかご確認ください。" + Environment.NewLine + "添付ファイル列：" + ColumnNumberConverter.ConvertToLetter(definationSettingSection.AttatchmentColumn) + Environment.NewLine + "ファイル名：" + _onlyAttatchmentColumnCountErrorMail, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                         worksheet.Cells[rowRange.Row, definationSettingSection.AttatchmentColumn].Select();
@@ -1114,7 +1114,7 @@ namespace ExcelMailAddin
                 return false;
             }
             // 個別添付ファイルの指定を行う場合のチェック
-            if (!(definationSettingSection.AttatchmentColumn == 0) && !checkMailAddress(Conversions.ToString(worksheet.Cells[row, definationSettingSection.AttatchmentColumn].Value), ref _onlyAttatchmentColumnCountErrorMail))
+            if (!(definationSettingSection.AttatchmentColumn == 0) && !checkFilesExist(Conversions.ToString(worksheet.Cells[row, definationSettingSection.AttatchmentColumn].Value), ref _onlyAttatchmentColumnCountErrorMail))
             {
                 Interaction.MsgBox("添付ファイル欄にセットされている添付ファイルが見つかりませんでした。ファイル名には間違いがないかご確認ください。" + Environment.NewLine + "添付ファイル列：" + ColumnNumberConverter.ConvertToLetter(definationSettingSection.AttatchmentColumn) + Environment.NewLine + "ファイル名：" + _onlyAttatchmentColumnCountErrorMail, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 worksheet.Cells[row, definationSettingSection.AttatchmentColumn].Select();
@@ -1125,7 +1125,7 @@ namespace ExcelMailAddin
 
         private bool checkCommonAttatchmentFile(Worksheet worksheet)
         {
-            if (!checkMailAddress(Conversions.ToString(worksheet.Cells[definationSettingSection.CommonAttatchmentRow, definationSettingSection.CommonAttatchmentColumn].Value), ref _onlyAttatchmentColumnCountErrorMail))
+            if (!checkFilesExist(Conversions.ToString(worksheet.Cells[definationSettingSection.CommonAttatchmentRow, definationSettingSection.CommonAttatchmentColumn].Value), ref _onlyAttatchmentColumnCountErrorMail))
             {
                 Interaction.MsgBox("共通添付ファイル欄にセットされている添付ファイルが見つかりませんでした。ファイル名には間違いがないかご確認ください。" + Environment.NewLine + "入力シート：" + definationSettingSection.ContentSheet + Environment.NewLine + "ファイル名：" + _onlyAttatchmentColumnCountErrorMail, MsgBoxStyle.Critical, AppInfo.AccountIcons.GetFormTitle());
                 worksheet.Select();
@@ -1166,7 +1166,7 @@ namespace ExcelMailAddin
             return true;
         }
 
-        private bool checkMailAddress(string files, ref string missingFile)
+        private bool checkFilesExist(string files, ref string missingFile)
         {
             // ファイルの存在チェック
 

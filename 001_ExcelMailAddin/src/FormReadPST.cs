@@ -46,14 +46,14 @@ namespace ExcelMailAddin
         {
             OpenFileDialog1 = new OpenFileDialog();
             ButtonSelectPSTFilePath = new Button();
-            ButtonSelectPSTFilePath.Click += new EventHandler(Button2_Click);
+            ButtonSelectPSTFilePath.Click += new EventHandler(ButtonSelectPSTFilePath_Click);
             TextBoxPSTFilePath = new TextBox();
             ButtonImport = new Button();
-            ButtonImport.Click += new EventHandler(Button1_Click);
+            ButtonImport.Click += new EventHandler(ButtonImport_Click);
             Label1 = new Label();
             TextBoxFolderName = new TextBox();
             ButtonStop = new Button();
-            ButtonStop.Click += new EventHandler(Button3_Click);
+            ButtonStop.Click += new EventHandler(ButtonStop_Click);
             LabelProcess = new Label();
             ButtonSelectExcelFileSavePath = new Button();
             TextBoxExcelFileSavePath = new TextBox();
@@ -601,7 +601,7 @@ namespace ExcelMailAddin
         /// <summary>
         /// PSTファイルのメールを新しいシートに取り込む
         /// </summary>
-        private void Button1_Click(object sender, EventArgs e)
+        private void ButtonImport_Click(object sender, EventArgs e)
         {
             try
             {
@@ -771,7 +771,7 @@ namespace ExcelMailAddin
             return null;
         }
 
-        private void Button2_Click(object sender, EventArgs e)
+        private void ButtonSelectPSTFilePath_Click(object sender, EventArgs e)
         {
             try
             {
@@ -799,7 +799,7 @@ namespace ExcelMailAddin
             }
         }
 
-        private void Button3_Click(object sender, EventArgs e)
+        private void ButtonStop_Click(object sender, EventArgs e)
         {
             Common.IsCanceled = true;
         }

@@ -276,12 +276,12 @@ namespace ExcelMailAddin
 					if (section.AttatchmentColumn != 0)
 					{
 						attachmentList = mail.Attachments;
-						AddAddress(Conversions.ToString(mailListSheet.Cells[rowCnt, section.AttatchmentColumn].Text), ref attachmentList, section, Conversions.ToString(mailListSheet.Cells[rowCnt, section.PasswordColumn].Text), ref attachmentFiles);
+						AddAttachments(Conversions.ToString(mailListSheet.Cells[rowCnt, section.AttatchmentColumn].Text), ref attachmentList, section, Conversions.ToString(mailListSheet.Cells[rowCnt, section.PasswordColumn].Text), ref attachmentFiles);
 					}
 					if (section.CommonAttatchmentColumn != 0)
 					{
 						attachmentList = mail.Attachments;
-						AddAddress(Conversions.ToString(currentMailBodySheet.Cells[section.CommonAttatchmentRow, section.CommonAttatchmentColumn].Text), ref attachmentList, section, Conversions.ToString(mailListSheet.Cells[rowCnt, section.PasswordColumn].Text), ref attachmentFiles);
+						AddAttachments(Conversions.ToString(currentMailBodySheet.Cells[section.CommonAttatchmentRow, section.CommonAttatchmentColumn].Text), ref attachmentList, section, Conversions.ToString(mailListSheet.Cells[rowCnt, section.PasswordColumn].Text), ref attachmentFiles);
 					}
 				}
 				if (section.DispositionNotificationToColumn != 0)
@@ -509,15 +509,14 @@ namespace ExcelMailAddin
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void AddAddress(string something, ref MailAddressCollection objMC)
+		private void AddAddress(string addresses, ref MailAddressCollection addressCollection)
 		{
-			if (Operators.CompareString(something, "", false) == 0)
+			if (Operators.CompareString(addresses, "", false) == 0)
 			{
 				return;
 			}
-			string cmstr = something;
 			string[] cAddr;
-			cAddr = cmstr.Split(new char[] {';', ',', ':', '\n', '\r'});
+			cAddr = addresses.Split(new char[] {';', ',', ':', '\n', '\r'});
 			if (cAddr == null)
 			{
 				return;
@@ -530,7 +529,7 @@ namespace ExcelMailAddin
 			{
 				if (Operators.CompareString(vtItem.Trim(), "", false) != 0)
 				{
-					objMC.Add(vtItem.Trim());
+					addressCollection.Add(vtItem.Trim());
 				}
 			}
 		}
@@ -553,20 +552,19 @@ namespace ExcelMailAddin
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void AddAddress(string something, ref AttachmentCollection objMC, DefinationSettingSection objSetting, string sstr, ref ArrayList gmIssueAry)
+		private void AddAttachments(string files, ref AttachmentCollection attachmentCollection, DefinationSettingSection setting, string password, ref ArrayList attachedFiles)
 		{
 			NetOffice.ExcelApi.Application exApp = null;
 			NetOffice.WordApi.Application wdApp = null;
 			NetOffice.PowerPointApi.Application pptApp = null;
-			if (Operators.CompareString(something, "", false) == 0)
+			if (Operators.CompareString(files, "", false) == 0)
 			{
 				return;
 			}
 
 			string gFolderPath = Path.Combine(accountSetting.SavePath, Strings.Format(DateAndTime.Now, "yyMMddHHmmss"));
 			string[] items;
-			string cmstr = something;
-			items = cmstr.Split(new char[] {';', ',', '\n', '\r'});
+			items = files.Split(new char[] {';', ',', '\n', '\r'});
 			try
 			{
 				if (items == null)
@@ -591,7 +589,7 @@ namespace ExcelMailAddin
 						FileInfo tmpFi = new FileInfo(vtItem);
 						if ((tmpFi.Extension.StartsWith(".doc")) | (tmpFi.Extension.StartsWith(".xls")) | (tmpFi.Extension.StartsWith(".ppt")))
 						{
-							if (objSetting.NeedPassword)
+							if (setting.NeedPassword)
 							{
 								if (tmpFi.Extension.StartsWith(".doc"))
 								{
@@ -608,20 +606,20 @@ namespace ExcelMailAddin
 									try
 									{
 										wdDoc = wdApp.Documents.Open(tmpFi.FullName);
-										if (sstr != null)
+										if (password != null)
 										{
-											wdDoc.Password = sstr;
+											wdDoc.Password = password;
 										}
 										wdDoc.SaveAs(Path.Combine(tFolderPath, tmpFi.Name), NetOffice.WordApi.Enums.WdSaveFormat.wdFormatDocumentDefault);
 										// ファイルは上書き
 										wdDoc.Close(false);
-										objMC.Add(new Attachment(Path.Combine(tFolderPath, tmpFi.Name)));
+										attachmentCollection.Add(new Attachment(Path.Combine(tFolderPath, tmpFi.Name)));
 									}
 									catch (Exception ex)
 									{
 										ProjectData.SetProjectError(ex);
 										var objException = ex;
-										objMC.Add(new Attachment(vtItem.Trim()));
+										attachmentCollection.Add(new Attachment(vtItem.Trim()));
 										ProjectData.ClearProjectError();
 									}
 									finally
@@ -645,21 +643,21 @@ namespace ExcelMailAddin
 									try
 									{
 										wb = exApp.Workbooks.Open(tmpFi.FullName);
-										if (sstr != null)
+										if (password != null)
 										{
-											wb.Password = sstr;
+											wb.Password = password;
 										}
 										wb.SaveAs(Path.Combine(tFolderPath, tmpFi.Name), NetOffice.ExcelApi.Enums.XlFileFormat.xlOpenXMLWorkbook);
 										wb.Close(false);
-										objMC.Add(new Attachment(Path.Combine(tFolderPath, tmpFi.Name)));
-										gmIssueAry.Add(vtItem.Trim());
+										attachmentCollection.Add(new Attachment(Path.Combine(tFolderPath, tmpFi.Name)));
+										attachedFiles.Add(vtItem.Trim());
 									}
 									catch (Exception ex)
 									{
 										ProjectData.SetProjectError(ex);
 										var objException = ex;
-										objMC.Add(new Attachment(vtItem.Trim()));
-										gmIssueAry.Add(vtItem.Trim());
+										attachmentCollection.Add(new Attachment(vtItem.Trim()));
+										attachedFiles.Add(vtItem.Trim());
 										ProjectData.ClearProjectError();
 									}
 									finally
@@ -697,21 +695,21 @@ namespace ExcelMailAddin
 									try
 									{
 										pptPres = pptApp.Presentations.Open(tmpFi.FullName);
-										if (sstr != null)
+										if (password != null)
 										{
-											pptPres.Password = sstr;
+											pptPres.Password = password;
 										}
 										pptPres.SaveAs(Path.Combine(tFolderPath, tmpFi.Name), NetOffice.PowerPointApi.Enums.PpSaveAsFileType.ppSaveAsDefault, NetOffice.OfficeApi.Enums.MsoTriState.msoFalse); // ファイルは上書き
 										pptPres.Close();
-										objMC.Add(new Attachment(Path.Combine(tFolderPath, tmpFi.Name)));
-										gmIssueAry.Add(vtItem.Trim());
+										attachmentCollection.Add(new Attachment(Path.Combine(tFolderPath, tmpFi.Name)));
+										attachedFiles.Add(vtItem.Trim());
 									}
 									catch (Exception ex)
 									{
 										ProjectData.SetProjectError(ex);
 										var objException = ex;
-										objMC.Add(new Attachment(vtItem.Trim()));
-										gmIssueAry.Add(vtItem.Trim());
+										attachmentCollection.Add(new Attachment(vtItem.Trim()));
+										attachedFiles.Add(vtItem.Trim());
 										ProjectData.ClearProjectError();
 									}
 									finally
@@ -731,14 +729,14 @@ namespace ExcelMailAddin
 							}
 							else
 							{
-								objMC.Add(new Attachment(vtItem.Trim()));
-								gmIssueAry.Add(vtItem.Trim());
+								attachmentCollection.Add(new Attachment(vtItem.Trim()));
+								attachedFiles.Add(vtItem.Trim());
 							}
 						}
 						else
 						{
-							objMC.Add(new Attachment(vtItem.Trim()));
-							gmIssueAry.Add(vtItem.Trim());
+							attachmentCollection.Add(new Attachment(vtItem.Trim()));
+							attachedFiles.Add(vtItem.Trim());
 						}
 					}
 				}
@@ -762,15 +760,14 @@ namespace ExcelMailAddin
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void AddAttachmentArray(string something, ref Collection collSendFileNames)
+		private void AddAttachmentArray(string files, ref Collection collSendFileNames)
 		{
-			if (Operators.CompareString(something, "", false) == 0)
+			if (Operators.CompareString(files, "", false) == 0)
 			{
 				return;
 			}
-			string cmstr = something;
 			string[] cAry_ITems;
-			cAry_ITems = cmstr.Split(new char[] {';', ',', '\n', '\r'});
+			cAry_ITems = files.Split(new char[] {';', ',', '\n', '\r'});
 			if (cAry_ITems == null)
 			{
 				return;
