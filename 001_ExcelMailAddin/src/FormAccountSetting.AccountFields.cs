@@ -48,7 +48,7 @@ namespace ExcelMailAddin
             }
             catch (Exception ex)
             {
-                Microsoft.VisualBasic.Interaction.MsgBox(ex.Message, (MsgBoxStyle)((int)MsgBoxStyle.Critical + MsgBoxStyle.OkOnly), AppInfo.AccountIcons.GetTitle());
+                Microsoft.VisualBasic.Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical | MsgBoxStyle.OkOnly, AppInfo.AccountIcons.GetTitle());
             }
         }
 
@@ -57,12 +57,12 @@ namespace ExcelMailAddin
 
             if (ListViewAccounts.SelectedItems.Count == 0)
             {
-                Microsoft.VisualBasic.Interaction.MsgBox("アカウントを選択してください。", (MsgBoxStyle)((int)MsgBoxStyle.Critical + MsgBoxStyle.OkOnly), AppInfo.AccountIcons.GetTitle());
+                Microsoft.VisualBasic.Interaction.MsgBox("アカウントを選択してください。", MsgBoxStyle.Critical | MsgBoxStyle.OkOnly, AppInfo.AccountIcons.GetTitle());
                 return;
             }
             if (ListViewAccounts.SelectedItems[0].Text == Resources.FormAccountSetting_Resources_18)
             {
-                Microsoft.VisualBasic.Interaction.MsgBox("既定のアカウントには設定できません。", (MsgBoxStyle)((int)MsgBoxStyle.Critical + MsgBoxStyle.OkOnly), AppInfo.AccountIcons.GetTitle());
+                Microsoft.VisualBasic.Interaction.MsgBox("既定のアカウントには設定できません。", MsgBoxStyle.Critical | MsgBoxStyle.OkOnly, AppInfo.AccountIcons.GetTitle());
                 return;
             }
             try
@@ -82,7 +82,7 @@ namespace ExcelMailAddin
             }
             catch (System.Configuration.ConfigurationErrorsException ex)
             {
-                Microsoft.VisualBasic.Interaction.MsgBox(ex.Message, (MsgBoxStyle)((int)MsgBoxStyle.Critical + MsgBoxStyle.OkOnly), AppInfo.AccountIcons.GetTitle());
+                Microsoft.VisualBasic.Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical | MsgBoxStyle.OkOnly, AppInfo.AccountIcons.GetTitle());
             }
         }
 

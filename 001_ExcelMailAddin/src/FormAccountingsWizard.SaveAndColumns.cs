@@ -46,7 +46,7 @@ namespace ExcelMailAddin
 
 		private void ButtonSave_Click(object sender, EventArgs e)
 		{
-			AccountingGenerationSection wProfile;
+			AccountingGenerationSection definition;
 
 			if (Operators.CompareString(ComboBoxDefinationName.Text.Trim(), "", false) == 0)
 			{
@@ -149,7 +149,7 @@ namespace ExcelMailAddin
 				{
 					if (Interaction.MsgBox(String.Format(AppInfo.AccountIcons.IkAmNPeaai(), ComboBoxDefinationName.Text.Trim()), MsgBoxStyle.YesNo | MsgBoxStyle.Question, AppInfo.AccountIcons.BhSmFB5wcK()) == MsgBoxResult.Yes)
 					{
-						wProfile = configurationSectionGroup.Sections.Get(ComboBoxDefinationName.Text.Trim()) as AccountingGenerationSection;
+						definition = configurationSectionGroup.Sections.Get(ComboBoxDefinationName.Text.Trim()) as AccountingGenerationSection;
 					}
 					else
 					{
@@ -161,68 +161,68 @@ namespace ExcelMailAddin
 				}
 				else
 				{
-					wProfile = new AccountingGenerationSection();
+					definition = new AccountingGenerationSection();
 				}
 
-				wProfile.OriginalDataFileName = LinkLabelOriginalDataFile.Text;
-				wProfile.ConfigurationFileName = LinkLabelConfigurationFile.Text;
-				wProfile.DestinationTemplateFileName = LinkLabelDestinationTemplateFile.Text;
-				wProfile.DestinationFileOutputFolder = LinkLabelOutputFolder.Text;
+				definition.OriginalDataFileName = LinkLabelOriginalDataFile.Text;
+				definition.ConfigurationFileName = LinkLabelConfigurationFile.Text;
+				definition.DestinationTemplateFileName = LinkLabelDestinationTemplateFile.Text;
+				definition.DestinationFileOutputFolder = LinkLabelOutputFolder.Text;
 
-				wProfile.OriginalDataSheet = Conversions.ToString(ComboBoxOriginalDataSheet.SelectedItem);
-				wProfile.ConfigurationSheet = Conversions.ToString(ComboBoxConfigurationSheet.SelectedItem);
-				wProfile.DestinationSheet = Conversions.ToString(ComboBoxDestinationSheet.SelectedItem);
+				definition.OriginalDataSheet = Conversions.ToString(ComboBoxOriginalDataSheet.SelectedItem);
+				definition.ConfigurationSheet = Conversions.ToString(ComboBoxConfigurationSheet.SelectedItem);
+				definition.DestinationSheet = Conversions.ToString(ComboBoxDestinationSheet.SelectedItem);
 
-				wProfile.OriginalDataTitleRow = Conversions.ToInteger(TextBoxOriginalDataTitleRow.Text);
+				definition.OriginalDataTitleRow = Conversions.ToInteger(TextBoxOriginalDataTitleRow.Text);
 
-				string[] CoucolsString1 = new string[1];
-				string[] CoucolsString2 = new string[1];
+				string[] columns = new string[1];
+				string[] columnsAndTexts = new string[1];
 
-				foreach (ListViewItem Lvi in ListBoxCols.Items)
+				foreach (ListViewItem item in ListBoxCols.Items)
 				{
-					if (Operators.CompareString(Lvi.SubItems[1].Text, StringResources.ResourceLookup.lnfZkZe0Ch(11566), false) == 0)
+					if (Operators.CompareString(item.SubItems[1].Text, StringResources.ResourceLookup.lnfZkZe0Ch(11566), false) == 0)
 					{
-						CoucolsString2[CoucolsString2.GetUpperBound(0)] = Lvi.SubItems[0].Text.ToString() + StringResources.ResourceLookup.lnfZkZe0Ch(16120);
-						CoucolsString1[CoucolsString1.GetUpperBound(0)] = Lvi.SubItems[0].Text.ToString() + StringResources.ResourceLookup.lnfZkZe0Ch(16120);
-						CoucolsString1 = (string[]) Utils.CopyArray(CoucolsString1, new string[checked(CoucolsString1.GetUpperBound(0) + 1 + 1)]);
+						columnsAndTexts[columnsAndTexts.GetUpperBound(0)] = item.SubItems[0].Text + StringResources.ResourceLookup.lnfZkZe0Ch(16120);
+						columns[columns.GetUpperBound(0)] = item.SubItems[0].Text + StringResources.ResourceLookup.lnfZkZe0Ch(16120);
+						columns = (string[]) Utils.CopyArray(columns, new string[checked(columns.GetUpperBound(0) + 1 + 1)]);
 					}
-					if (Operators.CompareString(Lvi.SubItems[1].Text, StringResources.ResourceLookup.lnfZkZe0Ch(16060), false) == 0)
+					if (Operators.CompareString(item.SubItems[1].Text, StringResources.ResourceLookup.lnfZkZe0Ch(16060), false) == 0)
 					{
-						CoucolsString2[CoucolsString2.GetUpperBound(0)] = Lvi.SubItems[0].Text.ToString() + StringResources.ResourceLookup.lnfZkZe0Ch(16140);
+						columnsAndTexts[columnsAndTexts.GetUpperBound(0)] = item.SubItems[0].Text + StringResources.ResourceLookup.lnfZkZe0Ch(16140);
 					}
-					CoucolsString2 = (string[]) Utils.CopyArray(CoucolsString2, new string[checked(CoucolsString2.GetUpperBound(0) + 1 + 1)]);
+					columnsAndTexts = (string[]) Utils.CopyArray(columnsAndTexts, new string[checked(columnsAndTexts.GetUpperBound(0) + 1 + 1)]);
 				}
-				wProfile.OutputFileColumns = String.Join(Common.SeperateChar.ToString(), CoucolsString1);
-				wProfile.OutputFileColumnsAndTexts = String.Join(Common.SeperateChar.ToString(), CoucolsString2);
+				definition.OutputFileColumns = String.Join(Common.SeperateChar, columns);
+				definition.OutputFileColumnsAndTexts = String.Join(Common.SeperateChar, columnsAndTexts);
 
-				CoucolsString1 = new string[1];
-				CoucolsString2 = new string[1];
+				columns = new string[1];
+				columnsAndTexts = new string[1];
 
-				foreach (ListViewItem Lvi in ListBoxColsSheet.Items)
+				foreach (ListViewItem item in ListBoxColsSheet.Items)
 				{
-					if (Operators.CompareString(Lvi.SubItems[1].Text, StringResources.ResourceLookup.lnfZkZe0Ch(11566), false) == 0)
+					if (Operators.CompareString(item.SubItems[1].Text, StringResources.ResourceLookup.lnfZkZe0Ch(11566), false) == 0)
 					{
-						CoucolsString2[CoucolsString2.GetUpperBound(0)] = Lvi.SubItems[0].Text.ToString() + StringResources.ResourceLookup.lnfZkZe0Ch(16120);
-						CoucolsString1[CoucolsString1.GetUpperBound(0)] = Lvi.SubItems[0].Text.ToString() + StringResources.ResourceLookup.lnfZkZe0Ch(16120);
-						CoucolsString1 = (string[]) Utils.CopyArray(CoucolsString1, new string[checked(CoucolsString1.GetUpperBound(0) + 1 + 1)]);
+						columnsAndTexts[columnsAndTexts.GetUpperBound(0)] = item.SubItems[0].Text + StringResources.ResourceLookup.lnfZkZe0Ch(16120);
+						columns[columns.GetUpperBound(0)] = item.SubItems[0].Text + StringResources.ResourceLookup.lnfZkZe0Ch(16120);
+						columns = (string[]) Utils.CopyArray(columns, new string[checked(columns.GetUpperBound(0) + 1 + 1)]);
 					}
-					if (Operators.CompareString(Lvi.SubItems[1].Text, StringResources.ResourceLookup.lnfZkZe0Ch(16060), false) == 0)
+					if (Operators.CompareString(item.SubItems[1].Text, StringResources.ResourceLookup.lnfZkZe0Ch(16060), false) == 0)
 					{
-						CoucolsString2[CoucolsString2.GetUpperBound(0)] = Lvi.SubItems[0].Text.ToString() + StringResources.ResourceLookup.lnfZkZe0Ch(16140);
+						columnsAndTexts[columnsAndTexts.GetUpperBound(0)] = item.SubItems[0].Text + StringResources.ResourceLookup.lnfZkZe0Ch(16140);
 					}
-					CoucolsString2 = (string[]) Utils.CopyArray(CoucolsString2, new string[checked(CoucolsString2.GetUpperBound(0) + 1 + 1)]);
+					columnsAndTexts = (string[]) Utils.CopyArray(columnsAndTexts, new string[checked(columnsAndTexts.GetUpperBound(0) + 1 + 1)]);
 				}
-				wProfile.OutputSheetColumns = String.Join(Common.SeperateChar.ToString(), CoucolsString1);
-				wProfile.OutputSheetColumnsAndTexts = String.Join(Common.SeperateChar.ToString(), CoucolsString2);
+				definition.OutputSheetColumns = String.Join(Common.SeperateChar, columns);
+				definition.OutputSheetColumnsAndTexts = String.Join(Common.SeperateChar, columnsAndTexts);
 
 				try
 				{
-					wProfile.SectionInformation.ForceSave = true;
-					wProfile.SectionInformation.AllowExeDefinition = ConfigurationAllowExeDefinition.MachineToLocalUser;
+					definition.SectionInformation.ForceSave = true;
+					definition.SectionInformation.AllowExeDefinition = ConfigurationAllowExeDefinition.MachineToLocalUser;
 					//作为新元素，添回自定义字段
 					if (configurationSectionGroup.Sections.Get(ComboBoxDefinationName.Text.Trim()) == null)
 					{
-						configurationSectionGroup.Sections.Add(ComboBoxDefinationName.Text.Trim(), wProfile);
+						configurationSectionGroup.Sections.Add(ComboBoxDefinationName.Text.Trim(), definition);
 						Common.Config.Save();
 					}
 					else

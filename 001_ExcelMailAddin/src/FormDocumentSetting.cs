@@ -23,7 +23,7 @@ namespace ExcelMailAddin
 			saveSucceeded = true;
 			isAddingNew = false;
 			isDeleted = false;
-			documentSectionGroup = Common.Config.GetSectionGroup("ロケットドキュメント");
+			documentSectionGroup = Common.Config.GetSectionGroup(Common.CONST_DOCUMENT_SECTION_NAME);
 			//この呼び出しはデザイナーで必要です。
 			InitializeComponent();
 			string[] NameAndType = new string[4];
@@ -31,14 +31,14 @@ namespace ExcelMailAddin
 			try {
 				if (documentSectionGroup == null) {
 					documentSectionGroup = new DocumentSettingSectionGroup();
-					Common.Config.SectionGroups.Add("ロケットドキュメント", documentSectionGroup);
+					Common.Config.SectionGroups.Add(Common.CONST_DOCUMENT_SECTION_NAME, documentSectionGroup);
 					documentSectionGroup.ForceDeclaration();
 					Common.Config.Save(ConfigurationSaveMode.Full);
 					ExeConfigurationFileMap ConfigFileMap = new ExeConfigurationFileMap();
 					ConfigFileMap.ExeConfigFilename = Common.Config.FilePath;
 					Common.CloseEmptySectionGroups(Common.Config.FilePath);
 					Common.Config = ConfigurationManager.OpenMappedExeConfiguration(ConfigFileMap, ConfigurationUserLevel.None);
-					documentSectionGroup = Common.Config.GetSectionGroup("ロケットドキュメント");
+					documentSectionGroup = Common.Config.GetSectionGroup(Common.CONST_DOCUMENT_SECTION_NAME);
 					//              セクションがないので設定ファイルを新規作成する
 					ButtonDeleteDocument.Enabled = false;
 					SplitContainerSettings.Panel2.Visible = false;
@@ -165,7 +165,7 @@ namespace ExcelMailAddin
 				ConfigFileMap.ExeConfigFilename = Common.Config.FilePath;
 				Common.CloseEmptySectionGroups(Common.Config.FilePath);
 				Common.Config = ConfigurationManager.OpenMappedExeConfiguration(ConfigFileMap, ConfigurationUserLevel.None);
-				documentSectionGroup = Common.Config.GetSectionGroup("ロケットドキュメント");
+				documentSectionGroup = Common.Config.GetSectionGroup(Common.CONST_DOCUMENT_SECTION_NAME);
 				isAddingNew = false;
 				Close();
 
@@ -249,19 +249,19 @@ namespace ExcelMailAddin
 					} else {
 						documentSectionGroup.Sections.Remove(ListViewDocuments.SelectedItems[0].SubItems[0].Text);
 						Common.Config.Save();
-						Common.RemoveSavedSection("ロケットドキュメント", ListViewDocuments.SelectedItems[0].SubItems[0].Text);
+						Common.RemoveSavedSection(Common.CONST_DOCUMENT_SECTION_NAME, ListViewDocuments.SelectedItems[0].SubItems[0].Text);
 						ListViewDocuments.SelectedItems[0].Remove();
 						ExeConfigurationFileMap ConfigFileMap = new ExeConfigurationFileMap();
 						ConfigFileMap.ExeConfigFilename = Common.Config.FilePath;
 						Common.CloseEmptySectionGroups(Common.Config.FilePath);
 						Common.Config = ConfigurationManager.OpenMappedExeConfiguration(ConfigFileMap, ConfigurationUserLevel.None);
-						documentSectionGroup = Common.Config.GetSectionGroup("ロケットドキュメント");
+						documentSectionGroup = Common.Config.GetSectionGroup(Common.CONST_DOCUMENT_SECTION_NAME);
 					}
 					isDeleted = true;
 					isAddingNew = false;
 					if (ListViewDocuments.Items.Count > 0) {
 						ListViewDocuments.Items[ListViewDocuments.Items.Count - 1].Selected = true;
-						documentSettingSection = Common.Config.GetSectionGroup("ロケットドキュメント").Sections.Get(ListViewDocuments.SelectedItems[0].SubItems[0].Text) as DocumentSettingSection;
+						documentSettingSection = Common.Config.GetSectionGroup(Common.CONST_DOCUMENT_SECTION_NAME).Sections.Get(ListViewDocuments.SelectedItems[0].SubItems[0].Text) as DocumentSettingSection;
 						TextBoxListViewIndex.Text = (ListViewDocuments.Items.Count - 1).ToString();
 						LoadDocumentSettings(documentSettingSection);
 					} else {
