@@ -53,8 +53,7 @@ namespace ExcelMail.Helper
       }
       catch (Exception)
       {
-        string ToReturn = textConverter.GetString(textConverter.GetBytes(""));
-        return ToReturn;
+        return "";
       }
       finally
       {
@@ -69,7 +68,7 @@ namespace ExcelMail.Helper
     #region Decryption function
     public static string Decrypt(string cipher)
     {
-      byte[] EncryptedData;
+      byte[] DecryptedData;
 
       // Create UTF8Encoding
       UTF8Encoding textConverter = new UTF8Encoding();
@@ -96,8 +95,7 @@ namespace ExcelMail.Helper
       {
         if (string.IsNullOrEmpty(cipher))
         {
-          string ToReturn = textConverter.GetString(textConverter.GetBytes(""));
-          return ToReturn;
+          return "";
         }
 
         // Get text to decrypt
@@ -106,12 +104,11 @@ namespace ExcelMail.Helper
         // Create decryptor
         ICryptoTransform decryptor = TDESProvider.CreateDecryptor();
         // Decrypt the input array
-        EncryptedData = decryptor.TransformFinalBlock(bytesToDecrypt, 0, bytesToDecrypt.Length);
+        DecryptedData = decryptor.TransformFinalBlock(bytesToDecrypt, 0, bytesToDecrypt.Length);
       }
       catch (Exception)
       {
-        string ToReturn = textConverter.GetString(textConverter.GetBytes(""));
-        return ToReturn;
+        return "";
       }
       finally
       {
@@ -120,7 +117,7 @@ namespace ExcelMail.Helper
         HashProvider.Clear();
       }
 
-      return textConverter.GetString(EncryptedData);
+      return textConverter.GetString(DecryptedData);
     }
     #endregion
 
